@@ -1,0 +1,182 @@
+using System;
+using System.Data;
+using System.Collections.Generic;
+using DalroLix.Model;
+namespace DalroLix.BLL
+{
+	/// <summary>
+	/// 业务逻辑类TBOrderDetailHistory 的摘要说明。
+	/// </summary>
+	public class TBOrderDetailHistory
+	{
+		/// <summary>
+		/// Every call is passed straight to this data access object; this class adds only the cache
+		/// lookup and the row-to-model mapping.
+		/// </summary>
+		private readonly DalroLix.DAL.TBOrderDetailHistory dal=new DalroLix.DAL.TBOrderDetailHistory();
+		public TBOrderDetailHistory()
+		{}
+		#region  BasicMethod
+
+		/// <summary>
+		/// 得到最大ID
+		/// </summary>
+		public int GetMaxId()
+		{
+			return dal.GetMaxId();
+		}
+
+		/// <summary>
+		/// 是否存在该记录
+		/// </summary>
+		public bool Exists(int OrderItemId )
+		{
+			return dal.Exists(OrderItemId );
+		}
+
+
+		/// <summary>
+		/// 增加一条数据
+		/// </summary>
+		public void Add(DalroLix.Model.TBOrderDetailHistory model)
+		{
+			dal.Add(model);
+		}
+		/// <summary>
+		/// 更新一条数据
+		/// </summary>
+		public bool Update(DalroLix.Model.TBOrderDetailHistory model)
+		{
+			return dal.Update(model);
+		}
+
+		/// <summary>
+		/// 删除一条数据
+		/// </summary>
+		public bool Delete(int OrderItemId )
+		{
+			
+			return dal.Delete(OrderItemId );
+		}
+		/// <summary>
+		/// 批量删除数据
+		/// </summary>
+		public bool DeleteList(string OrderItemIdlist )
+		{
+			return dal.DeleteList(OrderItemIdlist );
+		}
+
+		/// <summary>
+		/// 得到一个对象实体
+		/// </summary>
+		public DalroLix.Model.TBOrderDetailHistory GetModel(int OrderItemId )
+		{
+			
+			return dal.GetModel(OrderItemId );
+		}
+
+		/// <summary>
+		/// 得到一个对象实体，从缓存中
+		/// </summary>
+		public DalroLix.Model.TBOrderDetailHistory GetModelByCache(int OrderItemId )
+		{
+			
+			// The type name in the key keeps an OrderItemId here apart from the same id cached for
+			// the live order detail table.
+			string CacheKey = "TBOrderDetailHistoryModel-" + OrderItemId ;
+			object objModel = DataCache.GetCache(CacheKey);
+			if (objModel == null)
+			{
+				// Any failure is swallowed and the method returns null, so callers cannot tell an
+				// error from a missing row.
+				try
+				{
+					objModel = dal.GetModel(OrderItemId);
+					// A null result is not cached, so each later call for that id queries the
+					// database again.
+					if (objModel != null)
+					{
+						// The lifetime is absolute: a ModelCache of 5 drops the entry 5 minutes
+						// after it was stored, however often it is read.
+						int ModelCache = ConfigHelper.GetConfigInt("ModelCache");
+						DataCache.SetCache(CacheKey, objModel, DateTime.Now.AddMinutes(ModelCache), TimeSpan.Zero);
+					}
+				}
+				catch{}
+			}
+			return (DalroLix.Model.TBOrderDetailHistory)objModel;
+		}
+
+		/// <summary>
+		/// 获得数据列表
+		/// </summary>
+		public DataSet GetList(string strWhere)
+		{
+			return dal.GetList(strWhere);
+		}
+		/// <summary>
+		/// 获得数据列表
+		/// </summary>
+		public List<DalroLix.Model.TBOrderDetailHistory> GetModelList(string strWhere)
+		{
+			DataSet ds = dal.GetList(strWhere);
+			return DataTableToList(ds.Tables[0]);
+		}
+        /// <summary>
+        /// 获得数据列表
+        /// </summary>
+        public List<DalroLix.Model.TBOrderDetailHistory> DataTableToList(DataTable dt)
+        {
+            List<DalroLix.Model.TBOrderDetailHistory> modelList = new List<DalroLix.Model.TBOrderDetailHistory>();
+            int rowsCount = dt.Rows.Count;
+            if (rowsCount > 0)
+            {
+                DalroLix.Model.TBOrderDetailHistory model;
+                for (int n = 0; n < rowsCount; n++)
+                {
+                    model = new DalroLix.Model.TBOrderDetailHistory();
+                    // A null id leaves OrderItemId at its default; text that is not a number makes
+                    // Convert.ToInt32 throw.
+                    if (dt.Rows[n]["OrderItemId"].ToString() != "")
+                    {
+                        model.OrderItemId = Convert.ToInt32(dt.Rows[n]["OrderItemId"].ToString());
+                    }
+                    // Text columns map a database null to an empty string, never to null.
+                    model.订单编号 = dt.Rows[n]["订单编号"].ToString();
+                    model.标题 = dt.Rows[n]["标题"].ToString();
+                    // A quantity that is empty stays unset; text that is not an integer throws and
+                    // ends the whole mapping.
+                    if (dt.Rows[n]["购买数量"].ToString() != "")
+                    {
+                        model.购买数量 = int.Parse(dt.Rows[n]["购买数量"].ToString());
+                    }
+                    model.外部系统编号 = dt.Rows[n]["外部系统编号"].ToString();
+                    model.商品属性 = dt.Rows[n]["商品属性"].ToString();
+                    model.套餐信息 = dt.Rows[n]["套餐信息"].ToString();
+                    model.备注 = dt.Rows[n]["备注"].ToString();
+                    model.订单状态 = dt.Rows[n]["订单状态"].ToString();
+                    model.商家编码 = dt.Rows[n]["商家编码"].ToString();
+                    model.GoodsDiscount = dt.Rows[n]["GoodsDiscount"].ToString();
+                    model.GoodsPicUrl = dt.Rows[n]["GoodsPicUrl"].ToString();
+                    model.OriginalTitle = dt.Rows[n]["OriginalTitle"].ToString();
+                    model.NumIid = dt.Rows[n]["NumIid"].ToString();
+                    model.Oid = dt.Rows[n]["Oid"].ToString();
+                    model.RefundStatus = dt.Rows[n]["RefundStatus"].ToString();
+                    modelList.Add(model);
+                }
+            }
+            return modelList;
+        }
+
+		/// <summary>
+		/// 获得数据列表
+		/// </summary>
+		public DataSet GetAllList()
+		{
+			// An empty filter string asks for every row in the table.
+			return GetList("");
+		}
+
+		#endregion  BasicMethod
+	}
+}
