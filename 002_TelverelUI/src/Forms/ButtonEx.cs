@@ -239,14 +239,16 @@ namespace Telverel.UI.Forms
 
         protected override void OnPaint(PaintEventArgs pevent)
         {
+            // The button is drawn here rather than after the background: Mono's ButtonBase
+            // paints the background once more after OnPaintBackground, which hid the button.
+            Graphics g = pevent.Graphics;
+            Rectangle rect = this.ClientRectangle;
+            DrawButton(g, rect, _controlState);
         }
 
         protected override void OnPaintBackground(PaintEventArgs e)
         {
             base.OnPaintBackground(e);
-            Graphics g = e.Graphics;
-            Rectangle rect = this.ClientRectangle;
-            DrawButton(g, rect, _controlState);
         }
 
         protected override void Dispose(bool disposing)

@@ -203,6 +203,9 @@ namespace Telverel.UI.Forms.Utils
                 borderPen.Dispose();
             }
 
+            if (!drawInnerBorder)
+                return;
+
             // The inner border sits one pixel inside the outer one.
             bounds.Inflate(-1, -1);
 
@@ -423,6 +426,9 @@ namespace Telverel.UI.Forms.Utils
             {
                 g.DrawRectangle(borderPen, bounds);
             }
+
+            if (!drawInnerBorder)
+                return;
 
             bounds.Inflate(-1, -1);
 
@@ -708,9 +714,7 @@ namespace Telverel.UI.Forms.Utils
             }
             else
             {
-                // The destination Y is assigned from zero, not added to bounds.Y, unlike the
-                // horizontal handling in DrawCenterImage.
-                destRect.Y = (bounds.Height - imgSize.Height) / 2;
+                destRect.Y += (bounds.Height - imgSize.Height) / 2;
                 destRect.Height = imgSize.Height;
             }
 
