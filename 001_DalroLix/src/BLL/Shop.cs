@@ -142,9 +142,7 @@ namespace DalroLix.BLL
         }
         public List<DalroLix.Model.Shop> GetModelListDefault(string strWhere)
         {
-            // This reads through GetPrintList, not GetList, so its rows come from a different
-            // query than GetModelList; both end in the same column mapping below.
-            DataSet ds = dal.GetPrintList(strWhere);
+            DataSet ds = dal.GetList(strWhere);
             return DataTableToList(ds.Tables[0]);
         }
         /// <summary>

@@ -21,7 +21,7 @@ namespace DalroLix.BLL
 		{
 			return dal.GetMaxId();
 		}
-		public int GetMaxIdNext()
+		public long GetMaxIdNext()
 		{
 			return dal.GetMaxIdNext();
 		}
@@ -191,7 +191,7 @@ namespace DalroLix.BLL
 		public List<DalroLix.Model.Trade> GetModelList(string strWhere,string Fields)
 		{
 			DataSet ds = dal.GetList(strWhere,Fields);
-			return DataTableToList(ds.Tables[0]);
+			return DataTableToList(ds.Tables[0],Fields);
 		}
 		public List<DalroLix.Model.Trade> DataTableToList(DataTable dt)
 		{
@@ -324,7 +324,7 @@ namespace DalroLix.BLL
 					model.TradeNo=dt.Rows[n]["交易编号"].ToString();
 					model.ShopType=dt.Rows[n]["店铺类型"].ToString();
 					model.ShopIdent=dt.Rows[n]["登录账号"].ToString();
-					model.BuyerIdent=dt.Rows[n]["BuyerIdent"].ToString();
+					model.BuyerIdent=dt.Rows[n]["买家账号"].ToString();
 					model.BuyerName=dt.Rows[n]["买家名称"].ToString();
 					model.BuyerRemark=dt.Rows[n]["买家留言"].ToString();
 					model.BuyerEmail=dt.Rows[n]["买家邮件"].ToString();

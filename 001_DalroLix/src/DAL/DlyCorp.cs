@@ -536,7 +536,7 @@ namespace DalroLix.DAL
         {
             StringBuilder strSql = new StringBuilder();
             strSql.Append("select   ");
-            strSql.Append(" CorpId,[Name],NextNo,NextAdd,[disabled],SysPrtModeName,Prefix,Endfix ");
+            strSql.Append(" CorpId,[Name],TBCode,PPCode,NextNo,NextAdd,[disabled],SysPrtModeName,Prefix,Endfix ");
             strSql.Append(" FROM DlyCorp ");
             if (strWhere.Trim() != "")
             {

@@ -88,7 +88,6 @@ namespace DalroLix.DAL
 			}
 			int n = strSql.ToString().LastIndexOf(",");
 			strSql.Remove(n, 1);
-			strSql.Append(" where ");
 			int rows=DbHelperOleDb.ExecuteSql(strSql.ToString(), parameters.ToArray());
 			if (rows > 0)
 			{
@@ -108,7 +107,6 @@ namespace DalroLix.DAL
 			
 			StringBuilder strSql=new StringBuilder();
 			strSql.Append("delete from GoodsPic ");
-			strSql.Append(" where ");
 			int rows=DbHelperOleDb.ExecuteSql(strSql.ToString());
 			if (rows > 0)
 			{
@@ -131,7 +129,6 @@ namespace DalroLix.DAL
 			strSql.Append("select  ");
 			strSql.Append(" GoodsPicUrl,Folder,FileName ");
 			strSql.Append(" from GoodsPic ");
-			strSql.Append(" where ");
 			DalroLix.Model.GoodsPic model=new DalroLix.Model.GoodsPic();
 			DataSet ds=DbHelperOleDb.Query(strSql.ToString());
 			if(ds.Tables[0].Rows.Count>0)

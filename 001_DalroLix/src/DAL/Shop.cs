@@ -688,7 +688,7 @@ namespace DalroLix.DAL
 			strSql.Append("select  "+Top+" *   ");
 			if(F.Trim()!="")
 			{
-				strSql.Append(F);
+				strSql.Append(","+F.Trim(','));
 			}
 			strSql.Append(" FROM [Shop] ");
 			if(strWhere.Trim()!="")

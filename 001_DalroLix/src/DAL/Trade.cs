@@ -34,14 +34,14 @@ namespace DalroLix.DAL
         /// <summary>
         /// 得到下一个打印编号
         /// </summary>
-        public int GetMaxIdNext()
+        public long GetMaxIdNext()
         {
             string days = DateTime.Now.ToString("yyMMdd");
             string sqlString = " PrintNo like '" + days + "%'";
-            int id = DbHelperOleDb.GetMaxID("PrintNo", "Trade", sqlString);
+            long id = DbHelperOleDb.GetMaxID("PrintNo", "Trade", sqlString);
             if (id == 1)
             {
-                id = int.Parse(days + id.ToString().PadLeft(4, '0'));
+                id = long.Parse(days + id.ToString().PadLeft(4, '0'));
                 
             }
             return id;
@@ -704,7 +704,7 @@ namespace DalroLix.DAL
 
             if (model.State != null)
             {
-                strSql.Append("State=" + model.State + ",");
+                strSql.Append("State='" + SafeSql(model.State) + "',");
             }
             if (model.DlyBillStatus != null)
             {
@@ -1535,10 +1535,10 @@ namespace DalroLix.DAL
             buyer_alipay_no  as 买家支付宝帐号,
             DlyCorpContent as 物流环节,
             seller_email as  卖家邮件, DlyCorp as  物流公司 , PayTime as 付款时间, pay_name as 支付名称,best_time as 配送时间 ");
-            if (strWhere.Trim() != "")
+            if (Fields.Trim() != "")
             {
               
-                strSql.Append(Fields);
+                strSql.Append("," + Fields.Trim(','));
             }
             strSql.Append(" FROM Trade as 订单信息");
             if (strWhere.Trim() != "")
@@ -1591,8 +1591,7 @@ namespace DalroLix.DAL
         public DataSet DefaultUpdateFiledList(string FiledList, string strWhere)
         {
             StringBuilder strSql = new StringBuilder();
-            strSql.Append("Update set   " + FiledList + "  ");
-            strSql.Append(" FROM Trade ");
+            strSql.Append("update Trade set   " + FiledList + "  ");
             if (strWhere.Trim() != "")
             {
                 strSql.Append(" where " + strWhere);

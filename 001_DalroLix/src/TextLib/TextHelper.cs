@@ -116,7 +116,7 @@ namespace DalroLix.TextLib
         /// <returns></returns>
         public static string MD5(string text)
         {			
-             return "";
+             return Convert.ToHexString(System.Security.Cryptography.MD5.HashData(System.Text.Encoding.UTF8.GetBytes(text)));
         }
 
         /// <summary>
@@ -210,6 +210,7 @@ namespace DalroLix.TextLib
         {
             // Characters that GB2312 cannot represent are lost in GetBytes, before the conversion
             // to UTF-8.
+            System.Text.Encoding.RegisterProvider(System.Text.CodePagesEncodingProvider.Instance);
             System.Text.Encoding fromEncoding = System.Text.Encoding.GetEncoding("GB2312");
             byte[] fromBytes = fromEncoding.GetBytes(text);
             byte[] toBytes = System.Text.Encoding.Convert(fromEncoding, System.Text.Encoding.UTF8, fromBytes);
@@ -326,7 +327,7 @@ namespace DalroLix.TextLib
 
         public static string UrlEncode(string text)
         {
-            return "";
+            return System.Web.HttpUtility.UrlEncode(text);
         }
 
         /// <summary>

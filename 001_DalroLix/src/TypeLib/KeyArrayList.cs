@@ -163,7 +163,7 @@ namespace DalroLix.TypeLib
 
         public void CopyTo(Array array, int index)
         {
-
+            GetValues().CopyTo(array, index);
         }
 
         public object SyncRoot
