@@ -1,4 +1,5 @@
 using System.Collections;
+using System.ComponentModel;
 using DalroLix.TypeLib;
 using Xunit;
 
@@ -18,6 +19,50 @@ namespace DalroLix.Tests
             Assert.Equal(new object[] { 3, 1 }, list.GetValues().ToArray());
             Assert.Equal(1, list["a"]);
             Assert.Null(list["missing"]);
+        }
+
+        [Fact]
+        public void CopyToWritesTheValuesInKeyOrderAtTheIndex()
+        {
+            var list = new KeyArrayList();
+            list.Add("b", 2);
+            list.Add("a", 1);
+            var target = new object[3];
+
+            list.CopyTo(target, 1);
+
+            Assert.Equal(new object[] { null, 2, 1 }, target);
+        }
+
+        [Fact]
+        public void EnumeratesTheValuesInKeyOrder()
+        {
+            var list = new KeyArrayList();
+            list.Add("b", 2);
+            list.Add("a", 1);
+            list.Remove("b");
+            list.Add("c", 3);
+
+            var seen = new ArrayList();
+            foreach (object value in list)
+                seen.Add(value);
+
+            Assert.Equal(new object[] { 1, 3 }, seen.ToArray());
+        }
+
+        [Fact]
+        public void ConverterTurnsArrayListsIntoKeyArrayListsAndBack()
+        {
+            TypeConverter converter = TypeDescriptor.GetConverter(typeof(KeyArrayList));
+            Assert.True(converter.CanConvertFrom(typeof(ArrayList)));
+            Assert.True(converter.CanConvertTo(typeof(ArrayList)));
+
+            var list = (KeyArrayList)converter.ConvertFrom(new ArrayList { "x", "y" });
+            Assert.Equal(new object[] { 0, 1 }, list.GetKeys().ToArray());
+            Assert.Equal("y", list[1]);
+
+            var back = (ArrayList)converter.ConvertTo(list, typeof(ArrayList));
+            Assert.Equal(new object[] { "x", "y" }, back.ToArray());
         }
     }
 }
