@@ -14,13 +14,13 @@ namespace Telverel.Print.DBUtility
         /// </summary>
         public static int GetMaxID(string FieldName, string TableName)
         {
-            return GetMaxID(FieldName, TableName, "");
+            return (int)GetMaxID(FieldName, TableName, "");
         }
 
         /// <summary>
         /// max(FieldName)+1 over the rows that strWhere (a condition without "where") selects, or 1 when none.
         /// </summary>
-        public static int GetMaxID(string FieldName, string TableName, string strWhere)
+        public static long GetMaxID(string FieldName, string TableName, string strWhere)
         {
             string strsql = "select max(" + FieldName + ")+1 from [" + TableName + "]";
             if (strWhere.Trim() != "")
@@ -28,7 +28,7 @@ namespace Telverel.Print.DBUtility
                 strsql += " where " + strWhere;
             }
             object obj = GetSingle(strsql, new OleDbParameter[0]);
-            return obj == null ? 1 : int.Parse(obj.ToString());
+            return obj == null ? 1 : long.Parse(obj.ToString());
         }
 
         /// <summary>

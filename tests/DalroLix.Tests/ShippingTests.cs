@@ -1,0 +1,62 @@
+using Xunit;
+
+namespace DalroLix.Tests
+{
+    // D14: packing-slip field settings; D20: delivery orders.
+    public class ShippingTests
+    {
+        [Fact]
+        public void ShippingSettingKeepsTheFieldFlagsOfAShop()
+        {
+            var bll = new BLL.ShippingSetting();
+            bll.Add(new Model.ShippingSetting { ShopIdent = "d14'shop", BuyerName = true, MerchandisePic = true, TitleSize = 12 });
+            Model.ShippingSetting setting = bll.GetModelList("ShopIdent='d14''shop'")[0];
+            try
+            {
+                Assert.True(setting.BuyerName && setting.MerchandisePic);
+                Assert.False(setting.SellerName);
+                setting.MerchandisePic = false;
+                setting.SellerName = true;
+                setting.ContentSize = 9;
+                Assert.True(bll.Update(setting));
+
+                Model.ShippingSetting saved = bll.GetModel((int)setting.ID);
+                Assert.True(saved.BuyerName && saved.SellerName);
+                Assert.False(saved.MerchandisePic);
+                Assert.Equal(new int?[] { 12, 9 }, new[] { saved.TitleSize, saved.ContentSize });
+            }
+            finally
+            {
+                bll.DeleteList(setting.ID.ToString());
+            }
+            Assert.False(bll.Exists((int)setting.ID));
+        }
+
+        [Fact]
+        public void OmeDeliveryAddsUpdatesAndDeletesADeliveryOrder()
+        {
+            var bll = new BLL.ome_delivery();
+            bll.Add(new Model.ome_delivery { delivery = "d20'no", is_cod = true, ship_name = "何", weight = 1.5m, create_time = 1700000000 });
+            int id = (int)bll.GetModelList("delivery='d20''no'")[0].delivery_id;
+            try
+            {
+                Model.ome_delivery order = bll.GetModel(id);
+                Assert.True(order.is_cod);
+                Assert.Equal(1.5m, order.weight);
+                order.logi_no = "SF100";
+                order.verify = true;
+                Assert.True(bll.Update(order));
+
+                Model.ome_delivery saved = bll.GetModelByCache(id);
+                Assert.Equal("SF100", saved.logi_no);
+                Assert.True(saved.verify && saved.is_cod);
+                Assert.Equal(1700000000, saved.create_time);
+            }
+            finally
+            {
+                bll.DeleteList(id.ToString());
+            }
+            Assert.False(bll.Exists(id));
+        }
+    }
+}
