@@ -663,7 +663,7 @@ namespace DalroLix.DAL
             {
                 strSql.Append("best_time='" + SafeSql(model.best_time) + "',");
             }
-            if (model.UrlId != null)
+            if (model.UrlId != null && model.UrlId != "")
             {
                 strSql.Append("UrlId=" + model.UrlId + ",");
             }
