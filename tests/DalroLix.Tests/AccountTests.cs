@@ -1,10 +1,60 @@
+using System;
+using System.Linq;
 using Xunit;
 
 namespace DalroLix.Tests
 {
-    // D27: usage statistics per account.
+    // D9: buyer statistics; D26: authorisation records; D27: usage statistics per account.
     public class AccountTests
     {
+        [Fact]
+        public void CrmMemberKeepsABuyerUnderItsIdAndDeleteRemovesAll()
+        {
+            var bll = new BLL.CrmMember();
+            bll.Add(new Model.CrmMember { buyer_id = 900001, buyer_nick = "d9'nick", trade_count = 2, last_trade_time = new DateTime(2024, 2, 3, 10, 0, 0) });
+            bll.Add(new Model.CrmMember { buyer_id = 900002, buyer_nick = "d9-other" });
+            try
+            {
+                Model.CrmMember buyer = bll.GetModel(900001);
+                Assert.Equal(("d9'nick", 2L), (buyer.buyer_nick, buyer.trade_count));
+                buyer.trade_count = 3;
+                buyer.status = "normal";
+                Assert.True(bll.Update(buyer));
+
+                Model.CrmMember saved = bll.GetModelList("buyer_nick='d9''nick'").Single();
+                Assert.Equal((3L, "normal"), (saved.trade_count, saved.status));
+                Assert.Equal(new DateTime(2024, 2, 3, 10, 0, 0), saved.last_trade_time);
+            }
+            finally
+            {
+                Assert.True(bll.Delete());
+            }
+            Assert.False(bll.Exists(900001) || bll.Exists(900002));
+        }
+
+        [Fact]
+        public void TdAuthAddsUpdatesAndDeletesAnAuthorisation()
+        {
+            var bll = new BLL.TdAuth();
+            bll.Add(new Model.TdAuth { LicId = "d26'lic", Token = "t1", TaoPaiNum = 1 });
+            int id = (int)bll.GetModelList("LicId='d26''lic'").Single().ID;
+            try
+            {
+                Model.TdAuth auth = bll.GetModel(id);
+                auth.Token = "t2";
+                auth.DuoPaiNum = 4;
+                Assert.True(bll.Update(auth));
+
+                Model.TdAuth saved = bll.GetModelByCache(id);
+                Assert.Equal(("t2", 1, 4), (saved.Token, saved.TaoPaiNum.Value, saved.DuoPaiNum.Value));
+            }
+            finally
+            {
+                bll.DeleteList(id.ToString());
+            }
+            Assert.False(bll.Exists(id));
+        }
+
         [Fact]
         public void TempLogUpdatesTheStatisticsOfAnAccount()
         {

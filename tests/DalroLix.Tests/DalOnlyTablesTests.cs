@@ -27,6 +27,46 @@ namespace DalroLix.Tests
         }
 
         [Fact]
+        public void TBColTransMapsAShopColumnToATemplateColumn()
+        {
+            var dal = new DAL.TBColTrans();
+            dal.Add(new Model.TBColTrans { tb_column = "d29'col", tpl_column = "收件人" });
+            int id = Convert.ToInt32(dal.GetList("tb_column='d29''col'").Tables[0].Rows[0]["tran_id"]);
+            try
+            {
+                Assert.True(dal.Update(new Model.TBColTrans { tran_id = id, tb_column = "d29'col", tpl_column = "收件人姓名" }));
+                Assert.Equal("收件人姓名", dal.GetModel(id).tpl_column);
+                Assert.True(dal.Delete(id));
+            }
+            finally
+            {
+                dal.Delete(id);
+            }
+            Assert.False(dal.Exists(id));
+        }
+
+        [Fact]
+        public void UserKDFormsKeepsThePrinterOfAWaybillForm()
+        {
+            var dal = new DAL.UserKDForms();
+            dal.Add(new Model.UserKDForms { FormName = "d29'form", PrinterName = "P1", DlyCorpId = 3 });
+            int id = Convert.ToInt32(dal.GetList("FormName='d29''form'").Tables[0].Rows[0]["UserFormId"]);
+            try
+            {
+                Model.UserKDForms form = dal.GetModel(id);
+                form.PrinterName = "P2";
+                Assert.True(dal.Update(form));
+                Model.UserKDForms saved = dal.GetModel(id);
+                Assert.Equal(("P2", 3), (saved.PrinterName, saved.DlyCorpId.Value));
+            }
+            finally
+            {
+                dal.DeleteList(id.ToString());
+            }
+            Assert.False(dal.Exists(id));
+        }
+
+        [Fact]
         public void DeliveryBillSettingKeepsThePrintLayoutOfAShop()
         {
             var dal = new DAL.DeliveryBillSetting();

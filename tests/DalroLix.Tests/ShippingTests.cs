@@ -1,10 +1,35 @@
+using System.Linq;
 using Xunit;
 
 namespace DalroLix.Tests
 {
-    // D14: packing-slip field settings; D20: delivery orders.
+    // D13: destination routing rules; D14: packing-slip field settings; D20: delivery orders.
     public class ShippingTests
     {
+        [Fact]
+        public void RulesRouteADestinationToAWaybill()
+        {
+            var bll = new BLL.Rules();
+            bll.Add(new Model.Rules { ProvinceName = "浙江", CityName = "d13'city", SurfaceName = "申通", Priority = 1 });
+            int id = (int)bll.GetModelList("CityName='d13''city'").Single().ID;
+            try
+            {
+                Model.Rules rule = bll.GetModel(id);
+                rule.SurfaceName = "圆通";
+                rule.NoSendAdd = "岛";
+                Assert.True(bll.Update(rule));
+
+                Model.Rules saved = bll.GetModel(id);
+                Assert.Equal(("浙江", "圆通", "岛", 1), (saved.ProvinceName, saved.SurfaceName, saved.NoSendAdd, saved.Priority.Value));
+                Assert.True(bll.Delete(id));
+            }
+            finally
+            {
+                bll.Delete(id);
+            }
+            Assert.False(bll.Exists(id));
+        }
+
         [Fact]
         public void ShippingSettingKeepsTheFieldFlagsOfAShop()
         {
