@@ -1,6 +1,7 @@
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
+using Telverel.UI.Forms.Utils;
 
 namespace Telverel.UI.Forms.InternalControls
 {
@@ -59,15 +60,14 @@ namespace Telverel.UI.Forms.InternalControls
             Rectangle rect = this.ClientRectangle;
             if (this._image != null)
             {
-                int x = rect.X + (rect.Width - this._image.Width) / 2;
-                int y = rect.Y + (rect.Height - this._image.Height) / 2;
                 if (this.Enabled)
                 {
-                    g.DrawImage(this._image, x, y, this._image.Width, this._image.Height);
+                    DrawHelper.DrawCenterImage(g, rect, this._image);
                 }
                 else
                 {
-                    ControlPaint.DrawImageDisabled(g, this._image, x, y, Color.Transparent);
+                    ControlPaint.DrawImageDisabled(g, this._image, rect.X + (rect.Width - this._image.Width) / 2,
+                                                   rect.Y + (rect.Height - this._image.Height) / 2, Color.Transparent);
                 }
             }
             if (this._selected)
