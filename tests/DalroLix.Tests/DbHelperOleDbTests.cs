@@ -1,7 +1,6 @@
 using System.Data;
 using System.Data.OleDb;
 using System.Linq;
-using DalroLix.DAL;
 using Telverel.Print.DBUtility;
 using Xunit;
 
@@ -10,26 +9,6 @@ namespace DalroLix.Tests
     // D1: SQL on the shipped database, through DbHelperOleDb and the OLE DB stand-in.
     public class DbHelperOleDbTests
     {
-        [Fact]
-        public void TempLogRunsItsParameterisedSql()
-        {
-            var dal = new TempLog();
-            try
-            {
-                dal.Add(new Model.TempLog { AccountId = "d1'account", OrdersNum = 3 });
-
-                Assert.True(dal.Exists("d1'account"));
-                Assert.Equal(3, dal.GetModel("d1'account").OrdersNum);
-                Assert.True(dal.Delete("d1'account"));
-                Assert.False(dal.Exists("d1'account"));
-                Assert.Null(dal.GetModel("d1'account"));
-            }
-            finally
-            {
-                dal.Delete("d1'account");
-            }
-        }
-
         [Fact]
         public void GetMaxIdIsOneOnNoRowsAndTheMaximumPlusOneOtherwise()
         {

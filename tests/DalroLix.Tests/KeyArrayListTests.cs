@@ -19,6 +19,15 @@ namespace DalroLix.Tests
             Assert.Equal(new object[] { 3, 1 }, list.GetValues().ToArray());
             Assert.Equal(1, list["a"]);
             Assert.Null(list["missing"]);
+
+            // Add(value) takes a free integer key, so it never overwrites a value kept after a Remove.
+            var couriers = new KeyArrayList();
+            couriers.Add("SF");
+            couriers.Add("YTO");
+            couriers.Add("ZTO");
+            couriers.Remove(0);
+            couriers.Add("EMS");
+            Assert.Equal(new object[] { "YTO", "ZTO", "EMS" }, couriers.GetValues().ToArray());
         }
 
         [Fact]

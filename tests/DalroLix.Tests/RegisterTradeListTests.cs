@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Specialized;
+using System.Globalization;
 using System.Linq;
 using DalroLix.DAL;
 using Xunit;
@@ -30,7 +31,8 @@ namespace DalroLix.Tests
                 Assert.Equal(new[] { "Cup", "Plate" }, trade.订单明细.Select(line => line.商品名称));
                 Assert.Equal(25m, trade.订单明细[0].累计金额);
                 Assert.Equal("Cupx2 ;" + Environment.NewLine + "Platex2 ;" + Environment.NewLine, trade.产品明细);
-                Assert.Matches(@"^\d{4}年\d{2}月\d{2}日\d{2}时\d{2}分\d{2}秒$", trade.打印日期);
+                DateTime printed = DateTime.ParseExact(trade.打印日期, "yyyy年MM月dd日HH时mm分ss秒", CultureInfo.InvariantCulture);
+                Assert.InRange(DateTime.Now - printed, TimeSpan.Zero, TimeSpan.FromMinutes(1));
             }
             finally
             {

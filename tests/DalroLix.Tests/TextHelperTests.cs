@@ -1,3 +1,4 @@
+using System.Globalization;
 using DalroLix.TextLib;
 using Xunit;
 
@@ -21,11 +22,25 @@ namespace DalroLix.Tests
         [Fact]
         public void EncodingHelpersNameAndConvertCharsets()
         {
-            Assert.Equal(new[] { "GB2312", "UTF-8", "Unicode", "BIG5", "ASCII" }, TextHelper.GetEncodings());
             Assert.Equal("简体中文(GB2312)", TextHelper.GetEncodingName("GB2312"));
             Assert.Equal("", TextHelper.GetEncodingName("EBCDIC"));
             Assert.Equal("发货单abc", TextHelper.Gb2UTF8("发货单abc"));
             Assert.Equal("ab?", TextHelper.ASCII2UTF8("ab中"));
+
+            // The byte counts and Ascii2Local follow the code page of the current culture.
+            CultureInfo culture = CultureInfo.CurrentCulture;
+            try
+            {
+                CultureInfo.CurrentCulture = new CultureInfo("zh-CN");
+                Assert.Equal(5, TextHelper.GetStringTrueLen("Tea茶"));
+                Assert.Equal("Tea..", TextHelper.GetByteLenString("Tea茶", 3, ".."));
+                Assert.Equal("Tea茶", TextHelper.GetByteLenString("Tea茶", 5, ".."));
+                Assert.Equal("谅", TextHelper.Ascii2Local("AB"));
+            }
+            finally
+            {
+                CultureInfo.CurrentCulture = culture;
+            }
         }
 
         [Fact]

@@ -80,8 +80,14 @@ namespace DalroLix.Tests
                 AddTrade("d4-a", "buyer");
                 AddTrade("d4-b", "buyer");
 
-                Assert.True(bll.Update1(new Model.Trade { TradeNo = "d4-a", SellerRemark = "急" }, "Taobao"));
-                Assert.True(bll.UpdateLogin(new Model.Trade { TradeNo = "d4-a,d4-b", OrderTaker = "小王" }, "Taobao"));
+                // Trades read back have an empty UrlId, which both updates must leave out of their SQL.
+                Model.Trade readBack = bll.GetModelList("TradeNo='d4-b'").Single();
+                readBack.TradeNo = "d4-a,d4-b";
+                readBack.OrderTaker = "小王";
+                Assert.True(bll.UpdateLogin(readBack, "Taobao"));
+                readBack = bll.GetModelList("TradeNo='d4-a'").Single();
+                readBack.SellerRemark = "急";
+                Assert.True(bll.Update1(readBack, "Taobao"));
                 Assert.False(bll.UpdateLogin(new Model.Trade { TradeNo = "d4-a", OrderTaker = "小李" }, "Ecshop"));
 
                 var trades = bll.GetModelList("TradeNo like 'd4-%' order by TradeNo");

@@ -586,7 +586,7 @@ namespace DalroLix.DAL
                             model.订单明细 = GetModelListOrder(string.Format(" OrderNo='{0}'   order by ItemName  ", model.交易编号.Replace("'", "''")),"");
                         }
                         model.产品明细 = GetModelListOrderKdd(model.订单明细, KddModel, ReplaceStr);
-                        model.打印日期 = System.DateTime.Now.ToString("yyyy年MM月dd日hh时mm分ss秒");
+                        model.打印日期 = System.DateTime.Now.ToString("yyyy年MM月dd日HH时mm分ss秒");
                         modelList.Add(model);
                     }
                 }
@@ -628,7 +628,7 @@ namespace DalroLix.DAL
                     model.付款时间 = DateTime.Now.AddHours(-1);
                     model.订单明细 = GetModelListOrder(string.Format(" OrderNo='{0}' ", model.交易编号),"");
                     model.产品明细 = GetModelListOrderKdd(model.订单明细, KddModel, ReplaceStr);
-                    model.打印日期 = System.DateTime.Now.ToString("yyyy年MM月dd日hh时mm分ss秒");
+                    model.打印日期 = System.DateTime.Now.ToString("yyyy年MM月dd日HH时mm分ss秒");
                     modelList.Add(model);
                 }
                 return modelList;

@@ -386,7 +386,7 @@ namespace DalroLix.DAL
                 strSql1.Append("best_time,");
                 strSql2.Append("'" + SafeSql(model.best_time) + "',");
             }
-            if (model.UrlId != null)
+            if (model.UrlId != null && model.UrlId != "")
             {
                 strSql1.Append("UrlId,");
                 strSql2.Append("" + model.UrlId + ",");
@@ -999,7 +999,7 @@ namespace DalroLix.DAL
             {
                 strSql.Append("best_time='" + SafeSql(model.best_time) + "',");
             }
-            if (model.UrlId != null)
+            if (model.UrlId != null && model.UrlId != "")
             {
                 strSql.Append("UrlId=" + model.UrlId + ",");
             }
@@ -1264,7 +1264,7 @@ namespace DalroLix.DAL
             {
                 strSql.Append("best_time='" + SafeSql(model.best_time) + "',");
             }
-            if (model.UrlId != null)
+            if (model.UrlId != null && model.UrlId != "")
             {
                 strSql.Append("UrlId=" + model.UrlId + ",");
             }
@@ -1289,7 +1289,7 @@ namespace DalroLix.DAL
             {
                 strSql.Append("best_time='" + SafeSql(model.best_time) + "',");
             }
-            if (model.UrlId != null)
+            if (model.UrlId != null && model.UrlId != "")
             {
                 strSql.Append("UrlId=" + model.UrlId + ",");
             }

@@ -171,6 +171,17 @@ namespace DalroLix.TextLib
         }
 
         /// <summary>
+        /// 系统默认代码页（.NET Framework 的 Encoding.Default）
+        /// </summary>
+        private static System.Text.Encoding LocalEncoding
+        {
+            get {
+                System.Text.Encoding.RegisterProvider(System.Text.CodePagesEncodingProvider.Instance);
+                return System.Text.Encoding.GetEncoding(System.Globalization.CultureInfo.CurrentCulture.TextInfo.ANSICodePage);
+            }
+        }
+
+        /// <summary>
         /// 获取字符串真实长度
         /// </summary>
         /// <param name="text"></param>
@@ -179,7 +190,7 @@ namespace DalroLix.TextLib
         {
             // The count uses the system default code page, so one character may count as two bytes
             // on a double-byte locale.
-            byte[] bs = System.Text.Encoding.Default.GetBytes(text);
+            byte[] bs = LocalEncoding.GetBytes(text);
             return bs.Length;
         }
 
@@ -192,13 +203,13 @@ namespace DalroLix.TextLib
         /// <returns></returns>
         public static string GetByteLenString(string text, int len, string suffix)
         {
-            byte[] bs = System.Text.Encoding.Default.GetBytes(text);
+            byte[] bs = LocalEncoding.GetBytes(text);
             if (bs.Length <= len) {
                 return text;
             }
             // The cut is made at a byte count and can split a double-byte character, leaving a
             // broken last character before the suffix.
-            return System.Text.Encoding.Default.GetString(bs, 0, len) + suffix;
+            return LocalEncoding.GetString(bs, 0, len) + suffix;
         }
 
         /// <summary>
@@ -279,7 +290,7 @@ namespace DalroLix.TextLib
                 // overflow before it is decoded in the default code page.
                 bs[i] = (byte)(bs[i] + 0x80);
             }
-            return System.Text.Encoding.Default.GetString(bs);
+            return LocalEncoding.GetString(bs);
         }
 
         /// <summary>

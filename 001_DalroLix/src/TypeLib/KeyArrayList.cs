@@ -114,7 +114,12 @@ namespace DalroLix.TypeLib
 
         public void Add(object value)
         {
-            Add(_keys.Count, value);
+            int key = _keys.Count;
+            while (_keys.Contains(key))
+            {
+                key++;
+            }
+            Add(key, value);
         }
         public void Add(object key, object value)
         {
