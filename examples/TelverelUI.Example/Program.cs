@@ -8,7 +8,7 @@ namespace TelverelUI.Example
 {
     /// <summary>
     /// A FormEx window with ButtonEx buttons in the default style: one recolours the theme with a
-    /// chosen colour, another restores the default, and the buttons repaint.
+    /// chosen colour, another restores the default, and the window and the buttons repaint.
     /// </summary>
     static class Program
     {

@@ -112,6 +112,25 @@ namespace TelverelUI.Tests
 
             Assert.Equal(0, button.Fader.CurrentFrame);
             Assert.Equal(SolidLayer(ButtonEx.Style.ColorBack.Normal), LowerHalf(button));
+
+            // The theme's fade settings reach a button made before it and one made after it.
+            using (var folder = new StyleThemeFolder())
+            {
+                folder.WriteTheme("Quick", "<Theme><ButtonEx FrameCount=\"4\" FadeInterval=\"20\" /></Theme>");
+                ThemeManager.ApplyTheme("Quick");
+                TestButton after = ShowButton();
+                after.Location = new Point(0, 40);
+
+                foreach (TestButton faded in new[] { button, after })
+                {
+                    int updates = 0, done = 0;
+                    faded.Fader.Update += delegate { updates++; };
+                    faded.Fader.Completed += delegate { done++; };
+                    faded.MouseEnters();
+                    PumpUntil(() => done == 1);
+                    Assert.Equal((4, 20), (updates, faded.Fader.Interval));
+                }
+            }
         }
 
         [Fact]

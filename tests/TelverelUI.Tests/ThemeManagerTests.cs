@@ -78,6 +78,43 @@ namespace TelverelUI.Tests
             Assert.False(ButtonEx.Style.UseFade);
             Assert.Equal(4, ButtonEx.Style.FrameCount);
             Assert.Equal(30, ButtonEx.Style.FadeInterval);
+
+            // An open FormEx repaints its client area from the style at each change.
+            ThemeManager.SetDefaultTheme();
+            using (var form = new FormEx { ClientSize = new Size(200, 150) })
+            {
+                int invalidated = 0;
+                form.Invalidated += delegate { invalidated++; };
+                form.Show();
+
+                ThemeManager.ChangeColor(Color.Green);
+                Assert.True(invalidated > 0);
+                Assert.Equal(FormEx.Style.BackColor.ToArgb(), ClientPixel(form, 100, 75));
+
+                // The stretched picture, with the back colour fading in over its right and bottom 50 pixels.
+                using (var picture = new Bitmap(20, 10))
+                {
+                    using (Graphics g = Graphics.FromImage(picture))
+                    {
+                        g.Clear(Color.Red);
+                        g.FillRectangle(Brushes.Blue, 10, 0, 10, 10);
+                    }
+                    ThemeManager.LoadFormBackgroundImage(picture);
+                }
+                Assert.Equal((Color.Red.ToArgb(), Color.Blue.ToArgb()), (ClientPixel(form, 20, 20), ClientPixel(form, 120, 20)));
+
+                ThemeManager.SetDefaultTheme();
+                Assert.Equal(DefaultTheme.BaseColor.ToArgb(), ClientPixel(form, 100, 75));
+            }
+        }
+
+        private static int ClientPixel(FormEx form, int x, int y)
+        {
+            using (var bitmap = new Bitmap(form.ClientSize.Width, form.ClientSize.Height))
+            {
+                form.DrawToBitmap(bitmap, new Rectangle(Point.Empty, form.ClientSize));
+                return bitmap.GetPixel(x, y).ToArgb();
+            }
         }
 
         [Fact]

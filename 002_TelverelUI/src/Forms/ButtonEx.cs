@@ -524,6 +524,9 @@ namespace Telverel.UI.Forms
                 ControlStyles.AllPaintingInWmPaint | ControlStyles.OptimizedDoubleBuffer, true);
             SetStyle(ControlStyles.Opaque, false);
             base.BackColor = Color.Transparent;
+            _useFade = _style.UseFade;
+            _frameCount = _style.FrameCount;
+            _fadeInternal = _style.FadeInterval;
 
             _style.StyleChanged += new EventHandler(Style_StyleChanged);
             _style.ColorChanged += new EventHandler(Style_ColorChanged);
@@ -559,8 +562,8 @@ namespace Telverel.UI.Forms
         private void Style_StyleChanged(object sender, EventArgs e)
         {
             _useFade = _style.UseFade;
-            _fadeInternal = _style.FadeInterval;
-            _frameCount = _style.FrameCount;
+            FadeInterval = _style.FadeInterval;
+            FrameCount = _style.FrameCount;
             CalcLayerBounds();
             this.Refresh();
         }

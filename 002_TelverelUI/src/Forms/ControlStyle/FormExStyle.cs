@@ -1,3 +1,4 @@
+using System;
 using System.Drawing;
 using System.Xml;
 using Telverel.UI.Drawing;
@@ -24,8 +25,15 @@ namespace Telverel.UI.Forms.ControlStyle
         /// </summary>
         public FormExStyle()
         {
-            SetDefaultStyle();
+            Reset();
         }
+
+        #region Events
+        /// <summary>
+        /// Raised after the back colour, the background image or its layout changed.
+        /// </summary>
+        public event EventHandler StyleChanged;
+        #endregion
 
         #region Properties
         /// <summary>Gets the back colour.</summary>
@@ -57,14 +65,14 @@ namespace Telverel.UI.Forms.ControlStyle
         public void ChangeColor(int hue, double sat, double lum)
         {
             _backColor = ColorConverterEx.HSLToColor(new HSL(hue, sat, lum));
+            OnStyleChanged();
         }
 
         /// <inheritdoc />
         public override void SetDefaultStyle()
         {
-            _backColor = DefaultTheme.BaseColor;
-            SetBackImage(null);
-            _backImageLayout = BackImageLayout.Stretch;
+            Reset();
+            OnStyleChanged();
         }
 
         /// <summary>
@@ -76,13 +84,14 @@ namespace Telverel.UI.Forms.ControlStyle
         /// <param name="element">The element.</param>
         public override void SetStyle(XmlElement element)
         {
-            SetDefaultStyle();
+            Reset();
 
             _backColor = ThemeXmlHelper.GetColorAttribute(element, "BackColor", _backColor);
             string image = element.GetAttribute("BackImage");
             if (image.Length > 0)
                 SetBackImage(BitmapHelper.LoadBitmap(ThemeManager.GetImagePath(image)));
             _backImageLayout = ThemeXmlHelper.GetEnumAttribute(element, "BackImageLayout", _backImageLayout);
+            OnStyleChanged();
         }
 
         /// <summary>
@@ -93,6 +102,14 @@ namespace Telverel.UI.Forms.ControlStyle
         public void LoadBackgroundImage(Bitmap bitmap)
         {
             SetBackImage(new Bitmap(bitmap));
+            OnStyleChanged();
+        }
+
+        private void Reset()
+        {
+            _backColor = DefaultTheme.BaseColor;
+            SetBackImage(null);
+            _backImageLayout = BackImageLayout.Stretch;
         }
 
         private void SetBackImage(Bitmap image)
@@ -100,6 +117,13 @@ namespace Telverel.UI.Forms.ControlStyle
             if (_backImage != null && _backImage != image)
                 _backImage.Dispose();
             _backImage = image;
+        }
+
+        private void OnStyleChanged()
+        {
+            EventHandler handler = StyleChanged;
+            if (handler != null)
+                handler(this, EventArgs.Empty);
         }
         #endregion
     }
