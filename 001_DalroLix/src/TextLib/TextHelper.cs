@@ -7,6 +7,12 @@ namespace DalroLix.TextLib
     /// </summary>
     public class TextHelper
     {
+        static TextHelper()
+        {
+            // GB2312 and the ANSI code pages come from the code-page provider on .NET Core.
+            System.Text.Encoding.RegisterProvider(System.Text.CodePagesEncodingProvider.Instance);
+        }
+
         public TextHelper()
         {
         }
@@ -175,10 +181,7 @@ namespace DalroLix.TextLib
         /// </summary>
         private static System.Text.Encoding LocalEncoding
         {
-            get {
-                System.Text.Encoding.RegisterProvider(System.Text.CodePagesEncodingProvider.Instance);
-                return System.Text.Encoding.GetEncoding(System.Globalization.CultureInfo.CurrentCulture.TextInfo.ANSICodePage);
-            }
+            get { return System.Text.Encoding.GetEncoding(System.Globalization.CultureInfo.CurrentCulture.TextInfo.ANSICodePage); }
         }
 
         /// <summary>
@@ -221,7 +224,6 @@ namespace DalroLix.TextLib
         {
             // Characters that GB2312 cannot represent are lost in GetBytes, before the conversion
             // to UTF-8.
-            System.Text.Encoding.RegisterProvider(System.Text.CodePagesEncodingProvider.Instance);
             System.Text.Encoding fromEncoding = System.Text.Encoding.GetEncoding("GB2312");
             byte[] fromBytes = fromEncoding.GetBytes(text);
             byte[] toBytes = System.Text.Encoding.Convert(fromEncoding, System.Text.Encoding.UTF8, fromBytes);
