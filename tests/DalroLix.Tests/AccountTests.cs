@@ -72,7 +72,7 @@ namespace DalroLix.Tests
             }
             finally
             {
-                bll.DeleteList("'d27''a','d27-b'");
+                bll.DeleteList("d27'a,d27-b");
             }
             Assert.False(bll.Exists("d27'a") || bll.Exists("d27-b"));
         }

@@ -76,6 +76,7 @@ namespace DalroLix.Tests
             Assert.Equal("\"", TextHelper.StripDoubleQuot("\""));
             Assert.Equal("O''Neil", TextHelper.SqlQuote("O'Neil"));
             Assert.True(TextHelper.VersionCompare("1.2", "1.1") > 0);
+            Assert.True(TextHelper.VersionCompare("1.10", "1.9") > 0);
             Assert.Equal(0, TextHelper.VersionCompare("1.2", "1.2"));
             Assert.Equal(5, TextHelper.GetRandomNum(5, 6));
         }

@@ -38,6 +38,9 @@ namespace DalroLix.Tests
 
             Assert.True(bll.DeleteWhere("role='buyer'"));
             Assert.Equal(new[] { "d8-b", "d8-c" }, bll.GetModelList("").ConvertAll(rate => rate.ID));
+            bll.Add(new Model.traderates { ID = "d8'd" });
+            Assert.True(bll.DeleteList("d8'd,d8-b"));
+            Assert.Equal(new[] { "d8-c" }, bll.GetModelList("").ConvertAll(rate => rate.ID));
 
             Assert.True(bll.Delete());
             Assert.Empty(bll.GetAllList().Tables[0].Rows);

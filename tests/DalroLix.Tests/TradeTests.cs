@@ -29,6 +29,7 @@ namespace DalroLix.Tests
                 Assert.Equal(("SF100", 3, "杭州"), (saved.DlyBillNo, saved.SellerFlag.Value, saved.ReceiverCity));
                 Assert.True(bll.Delete((int)trade.TradeId));
                 Assert.False(bll.Exists((int)trade.TradeId));
+                Assert.ThrowsAny<Exception>(() => bll.Add(new Model.Trade { TradeNo = "d4'2", UrlId = "u2" }));
             }
             finally
             {
@@ -89,8 +90,11 @@ namespace DalroLix.Tests
                 readBack.SellerRemark = "急";
                 Assert.True(bll.Update1(readBack, "Taobao"));
                 Assert.False(bll.UpdateLogin(new Model.Trade { TradeNo = "d4-a", OrderTaker = "小李" }, "Ecshop"));
+                bll.Add(new Model.Trade { TradeNo = "d4-a", ShopType = "Ecshop" });
+                Assert.True(bll.Update1(readBack, "Taobao"));
+                Assert.Equal("", bll.GetModelList("TradeNo='d4-a' and ShopType='Ecshop'").Single().SellerRemark);
 
-                var trades = bll.GetModelList("TradeNo like 'd4-%' order by TradeNo");
+                var trades = bll.GetModelList("TradeNo like 'd4-%' and ShopType='Taobao' order by TradeNo");
                 Assert.Equal(new[] { "急", "" }, trades.Select(trade => trade.SellerRemark));
                 Assert.Equal(new[] { "小王", "小王" }, trades.Select(trade => trade.OrderTaker));
             }

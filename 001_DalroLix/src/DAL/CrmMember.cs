@@ -1,5 +1,6 @@
 using System;
 using System.Data;
+using System.Collections.Generic;
 using System.Text;
 using System.Data.OleDb;
 using Telverel.Print.DBUtility;
@@ -338,9 +339,10 @@ namespace DalroLix.DAL
 		public bool DeleteList(string buyer_idlist )
 		{
 			StringBuilder strSql=new StringBuilder();
+			List<OleDbParameter> parameters = new List<OleDbParameter>();
 			strSql.Append("delete from CrmMember ");
-			strSql.Append(" where buyer_id in ("+buyer_idlist + ")  ");
-			int rows=DbHelperOleDb.ExecuteSql(strSql.ToString());
+			strSql.Append(" where buyer_id in ("+IdListParameters.Add(parameters, "buyer_id", buyer_idlist) + ")  ");
+			int rows=DbHelperOleDb.ExecuteSql(strSql.ToString(), parameters.ToArray());
 			if (rows > 0)
 			{
 				return true;

@@ -1,5 +1,6 @@
 using System;
 using System.Data;
+using System.Collections.Generic;
 using System.Text;
 using System.Data.OleDb;
 using Telverel.Print.DBUtility;
@@ -432,9 +433,10 @@ namespace DalroLix.DAL
 		public bool DeleteList(string CorpIdlist )
 		{
 			StringBuilder strSql=new StringBuilder();
+			List<OleDbParameter> parameters = new List<OleDbParameter>();
 			strSql.Append("delete from DlyCorp ");
-			strSql.Append(" where CorpId in ("+CorpIdlist + ")  ");
-			int rows=DbHelperOleDb.ExecuteSql(strSql.ToString());
+			strSql.Append(" where CorpId in ("+IdListParameters.Add(parameters, "CorpId", CorpIdlist) + ")  ");
+			int rows=DbHelperOleDb.ExecuteSql(strSql.ToString(), parameters.ToArray());
 			if (rows > 0)
 			{
 				return true;

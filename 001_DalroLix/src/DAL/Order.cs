@@ -1,6 +1,7 @@
 using System;
 using System.Data;
 using System.Text;
+using System.Data.OleDb;
 using Telverel.Print.DBUtility;
 using DalroLix.Model;
 using System.Collections.Generic;
@@ -362,9 +363,10 @@ namespace DalroLix.DAL
 		public bool DeleteList(string OrderIdlist )
 		{
 			StringBuilder strSql=new StringBuilder();
+			List<OleDbParameter> parameters = new List<OleDbParameter>();
 			strSql.Append("delete FROM [Order] ");
-			strSql.Append(" where OrderId in ("+OrderIdlist + ")  ");
-			int rows=DbHelperOleDb.ExecuteSql(strSql.ToString());
+			strSql.Append(" where OrderId in ("+IdListParameters.Add(parameters, "OrderId", OrderIdlist) + ")  ");
+			int rows=DbHelperOleDb.ExecuteSql(strSql.ToString(), parameters.ToArray());
 			if (rows > 0)
 			{
 				return true;

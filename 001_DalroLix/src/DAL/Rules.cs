@@ -1,5 +1,7 @@
 using System.Data;
+using System.Collections.Generic;
 using System.Text;
+using System.Data.OleDb;
 namespace DalroLix.DAL {
 	public class Rules	{
 		public Rules()
@@ -179,9 +181,10 @@ namespace DalroLix.DAL {
 		public bool DeleteList(string IDlist )
 		{
 			StringBuilder strSql=new StringBuilder();
+			List<OleDbParameter> parameters = new List<OleDbParameter>();
 			strSql.Append("delete from Rules ");
-			strSql.Append(" where ID in ("+IDlist + ")  ");
-			int rows=Telverel.Print.DBUtility.DbHelperOleDb.ExecuteSql(strSql.ToString());
+			strSql.Append(" where ID in ("+IdListParameters.Add(parameters, "ID", IDlist) + ")  ");
+			int rows=Telverel.Print.DBUtility.DbHelperOleDb.ExecuteSql(strSql.ToString(), parameters.ToArray());
 			if (rows > 0)
 			{
 				return true;

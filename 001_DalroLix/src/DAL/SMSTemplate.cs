@@ -1,5 +1,6 @@
 using System;
 using System.Data;
+using System.Collections.Generic;
 using System.Text;
 using System.Data.OleDb;
 using Telverel.Print.DBUtility;
@@ -163,9 +164,10 @@ namespace DalroLix.DAL
 		public bool DeleteList(string SMSTemplateIdlist )
 		{
 			StringBuilder strSql=new StringBuilder();
+			List<OleDbParameter> parameters = new List<OleDbParameter>();
 			strSql.Append("delete from SMSTemplate ");
-			strSql.Append(" where SMSTemplateId in ("+SMSTemplateIdlist + ")  ");
-			int rows=DbHelperOleDb.ExecuteSql(strSql.ToString());
+			strSql.Append(" where SMSTemplateId in ("+IdListParameters.Add(parameters, "SMSTemplateId", SMSTemplateIdlist) + ")  ");
+			int rows=DbHelperOleDb.ExecuteSql(strSql.ToString(), parameters.ToArray());
 			if (rows > 0)
 			{
 				return true;

@@ -1,6 +1,8 @@
 using System;
 using System.Data;
+using System.Collections.Generic;
 using System.Text;
+using System.Data.OleDb;
 using Telverel.Print.DBUtility;
 using DalroLix.Model;
 
@@ -446,9 +448,10 @@ namespace DalroLix.DAL
 		public bool DeleteList(string IDlist )
 		{
 			StringBuilder strSql=new StringBuilder();
+			List<OleDbParameter> parameters = new List<OleDbParameter>();
 			strSql.Append("delete from ShippingSetting ");
-			strSql.Append(" where ID in ("+IDlist + ")  ");
-			int rows=DbHelperOleDb.ExecuteSql(strSql.ToString());
+			strSql.Append(" where ID in ("+IdListParameters.Add(parameters, "ID", IDlist) + ")  ");
+			int rows=DbHelperOleDb.ExecuteSql(strSql.ToString(), parameters.ToArray());
 			if (rows > 0)
 			{
 				return true;

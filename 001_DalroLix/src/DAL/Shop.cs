@@ -1,6 +1,8 @@
 using System;
 using System.Data;
+using System.Collections.Generic;
 using System.Text;
+using System.Data.OleDb;
 using Telverel.Print.DBUtility;
 namespace DalroLix.DAL
 {
@@ -486,9 +488,10 @@ namespace DalroLix.DAL
         public bool DeleteList(string ShopIdlist)
         {
             StringBuilder strSql = new StringBuilder();
+            List<OleDbParameter> parameters = new List<OleDbParameter>();
             strSql.Append("delete from Shop ");
-            strSql.Append(" where ShopId in (" + ShopIdlist + ")  ");
-            int rows = DbHelperOleDb.ExecuteSql(strSql.ToString());
+            strSql.Append(" where ShopId in (" + IdListParameters.Add(parameters, "ShopId", ShopIdlist) + ")  ");
+            int rows = DbHelperOleDb.ExecuteSql(strSql.ToString(), parameters.ToArray());
             if (rows > 0)
             {
                 return true;

@@ -1,5 +1,6 @@
 using System;
 using System.Data;
+using System.Collections.Generic;
 using System.Text;
 using System.Data.OleDb;
 using Telverel.Print.DBUtility;
@@ -122,9 +123,10 @@ namespace DalroLix.DAL
 		public bool DeleteList(string tran_idlist )
 		{
 			StringBuilder strSql=new StringBuilder();
+			List<OleDbParameter> parameters = new List<OleDbParameter>();
 			strSql.Append("delete from TBColTrans ");
-			strSql.Append(" where tran_id in ("+tran_idlist + ")  ");
-			int rows=DbHelperOleDb.ExecuteSql(strSql.ToString());
+			strSql.Append(" where tran_id in ("+IdListParameters.Add(parameters, "tran_id", tran_idlist) + ")  ");
+			int rows=DbHelperOleDb.ExecuteSql(strSql.ToString(), parameters.ToArray());
 			if (rows > 0)
 			{
 				return true;

@@ -219,9 +219,10 @@ namespace DalroLix.DAL
 		public bool DeleteList(string AccountIdlist )
 		{
 			StringBuilder strSql=new StringBuilder();
+			List<OleDbParameter> parameters = new List<OleDbParameter>();
 			strSql.Append("delete from TempLog ");
-			strSql.Append(" where AccountId in ("+AccountIdlist + ")  ");
-			int rows=DbHelperOleDb.ExecuteSql(strSql.ToString());
+			strSql.Append(" where AccountId in ("+IdListParameters.AddText(parameters, "AccountId", AccountIdlist) + ")  ");
+			int rows=DbHelperOleDb.ExecuteSql(strSql.ToString(), parameters.ToArray());
 			if (rows > 0)
 			{
 				return true;

@@ -405,7 +405,7 @@ namespace DalroLix.DAL
             catch (Exception e)
             {
                 ErrorLog.log.Error(strSql);
-               
+                throw;
             }
         }
         /// <summary>
@@ -1009,7 +1009,7 @@ namespace DalroLix.DAL
             }
             int n = strSql.ToString().LastIndexOf(",");
             strSql.Remove(n, 1);
-            strSql.Append(" where TradeNo='" + SafeSql(model.TradeNo) + "'");
+            strSql.Append(" where TradeNo='" + SafeSql(model.TradeNo) + "' and ShopType='" + SafeSql(ShopType) + "'");
             try
             {
                 int rowsAffected = DbHelperOleDb.ExecuteSql(strSql.ToString());
@@ -1280,19 +1280,6 @@ namespace DalroLix.DAL
             {
                 strSql.Append("RefundStatus=" + model.RefundStatus + ",");
             }
-
-            if (model.pay_name != null)
-            {
-                strSql.Append("pay_name='" + SafeSql(model.pay_name) + "',");
-            }
-            if (model.best_time != null)
-            {
-                strSql.Append("best_time='" + SafeSql(model.best_time) + "',");
-            }
-            if (model.UrlId != null && model.UrlId != "")
-            {
-                strSql.Append("UrlId=" + model.UrlId + ",");
-            }
             if (model.UnitName != null)
             {
                 strSql.Append("UnitName='" + SafeSql(model.UnitName) + "',");
@@ -1364,9 +1351,10 @@ namespace DalroLix.DAL
         public bool DeleteList(string TradeIdlist)
         {
             StringBuilder strSql = new StringBuilder();
+            List<OleDbParameter> parameters = new List<OleDbParameter>();
             strSql.Append("delete from Trade ");
-            strSql.Append(" where TradeId in (" + TradeIdlist + ")  ");
-            int rowsAffected = DbHelperOleDb.ExecuteSql(strSql.ToString());
+            strSql.Append(" where TradeId in (" + IdListParameters.Add(parameters, "TradeId", TradeIdlist) + ")  ");
+            int rowsAffected = DbHelperOleDb.ExecuteSql(strSql.ToString(), parameters.ToArray());
             if (rowsAffected > 0)
             {
                 return true;

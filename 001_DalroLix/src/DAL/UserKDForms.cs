@@ -1,6 +1,8 @@
 using System;
 using System.Data;
+using System.Collections.Generic;
 using System.Text;
+using System.Data.OleDb;
 using Telverel.Print.DBUtility;//Please add references
 namespace DalroLix.DAL
 {
@@ -173,9 +175,10 @@ namespace DalroLix.DAL
 		public bool DeleteList(string UserFormIdlist )
 		{
 			StringBuilder strSql=new StringBuilder();
+			List<OleDbParameter> parameters = new List<OleDbParameter>();
 			strSql.Append("delete from UserKDForms ");
-			strSql.Append(" where UserFormId in ("+UserFormIdlist + ")  ");
-			int rows=DbHelperOleDb.ExecuteSql(strSql.ToString());
+			strSql.Append(" where UserFormId in ("+IdListParameters.Add(parameters, "UserFormId", UserFormIdlist) + ")  ");
+			int rows=DbHelperOleDb.ExecuteSql(strSql.ToString(), parameters.ToArray());
 			if (rows > 0)
 			{
 				return true;

@@ -1,6 +1,8 @@
 using System;
 using System.Data;
+using System.Collections.Generic;
 using System.Text;
+using System.Data.OleDb;
 using Telverel.Print.DBUtility;//Please add references
 namespace DalroLix.DAL
 {
@@ -104,9 +106,10 @@ namespace DalroLix.DAL
 		public bool DeleteList(string conf_keylist )
 		{
 			StringBuilder strSql=new StringBuilder();
+			List<OleDbParameter> parameters = new List<OleDbParameter>();
 			strSql.Append("delete from app_config ");
-			strSql.Append(" where conf_key in ("+conf_keylist + ")  ");
-			int rows=DbHelperOleDb.ExecuteSql(strSql.ToString());
+			strSql.Append(" where conf_key in ("+IdListParameters.AddText(parameters, "conf_key", conf_keylist) + ")  ");
+			int rows=DbHelperOleDb.ExecuteSql(strSql.ToString(), parameters.ToArray());
 			if (rows > 0)
 			{
 				return true;

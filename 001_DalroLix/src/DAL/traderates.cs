@@ -1,6 +1,8 @@
 using System;
 using System.Data;
+using System.Collections.Generic;
 using System.Text;
+using System.Data.OleDb;
 using Telverel.Print.DBUtility;
 namespace DalroLix.DAL
 {
@@ -192,6 +194,10 @@ namespace DalroLix.DAL
 			if (model.Oid != null)
 			{
 				strSql.Append("Oid='"+ SqlText(model.Oid) +"',");
+			}
+			else
+			{
+				strSql.Append("Oid= null ,");
 			}
 			if (model.role != null)
 			{
@@ -449,9 +455,10 @@ namespace DalroLix.DAL
 		public bool DeleteList(string IDlist )
 		{
 			StringBuilder strSql=new StringBuilder();
+			List<OleDbParameter> parameters = new List<OleDbParameter>();
 			strSql.Append("delete from traderates ");
-			strSql.Append(" where ID in ("+IDlist + ")  ");
-			int rows=DbHelperOleDb.ExecuteSql(strSql.ToString());
+			strSql.Append(" where ID in ("+IdListParameters.AddText(parameters, "ID", IDlist) + ")  ");
+			int rows=DbHelperOleDb.ExecuteSql(strSql.ToString(), parameters.ToArray());
 			if (rows > 0)
 			{
 				return true;

@@ -319,9 +319,8 @@ namespace DalroLix.TextLib
 
         public static int VersionCompare(string v1, string v2)
         {
-            // This is an ordinary culture-aware string comparison, not a numeric one: "10" sorts
-            // before "9".
-            return v1.CompareTo(v2);
+            // Each dot-separated part is compared as a number, so "1.10" is after "1.9".
+            return new Version(v1).CompareTo(new Version(v2));
         }
 
         /// <summary>
