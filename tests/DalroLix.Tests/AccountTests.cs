@@ -36,7 +36,7 @@ namespace DalroLix.Tests
         public void TdAuthAddsUpdatesAndDeletesAnAuthorisation()
         {
             var bll = new BLL.TdAuth();
-            bll.Add(new Model.TdAuth { LicId = "d26'lic", Token = "t1", TaoPaiNum = 1 });
+            bll.Add(new Model.TdAuth { LicId = "d26'lic", Token = "t1", TaoPaiNum = 1, OnlineTime = 3.5m, Serial = 7 });
             int id = (int)bll.GetModelList("LicId='d26''lic'").Single().ID;
             try
             {
@@ -47,6 +47,7 @@ namespace DalroLix.Tests
 
                 Model.TdAuth saved = bll.GetModelByCache(id);
                 Assert.Equal(("t2", 1, 4), (saved.Token, saved.TaoPaiNum.Value, saved.DuoPaiNum.Value));
+                Assert.Equal(new decimal?[] { 3.5m, 7 }, new[] { saved.OnlineTime, saved.Serial });
             }
             finally
             {
@@ -60,7 +61,7 @@ namespace DalroLix.Tests
         {
             var bll = new BLL.TempLog();
             bll.Add(new Model.TempLog { AccountId = "d27'a", OrdersNum = 1 });
-            bll.Add(new Model.TempLog { AccountId = "d27-b", OrdersNum = 2 });
+            bll.Add(new Model.TempLog { AccountId = "d27-b", OrdersNum = 2, SellMoney = 8.5m, LoginPeriod = 1.5m });
             try
             {
                 Assert.True(bll.Update(new Model.TempLog { AccountId = "d27'a", OrdersNum = 5, PrintDlyTimes = 3 }));
@@ -69,6 +70,7 @@ namespace DalroLix.Tests
                 Assert.Equal(5, saved.OrdersNum);
                 Assert.Equal(3, saved.PrintDlyTimes);
                 Assert.Equal(2, bll.GetModel("d27-b").OrdersNum);
+                Assert.Equal(new decimal?[] { 8.5m, 1.5m }, new[] { bll.GetModel("d27-b").SellMoney, bll.GetModel("d27-b").LoginPeriod });
             }
             finally
             {

@@ -49,7 +49,7 @@ namespace DalroLix.Tests
         public void UserKDFormsKeepsThePrinterOfAWaybillForm()
         {
             var dal = new DAL.UserKDForms();
-            dal.Add(new Model.UserKDForms { FormName = "d29'form", PrinterName = "P1", DlyCorpId = 3 });
+            dal.Add(new Model.UserKDForms { FormName = "d29'form", PrinterName = "P1", DlyCorpId = 3, DeleteStatus = 1, PrinterType = 2 });
             int id = Convert.ToInt32(dal.GetList("FormName='d29''form'").Tables[0].Rows[0]["UserFormId"]);
             try
             {
@@ -58,6 +58,7 @@ namespace DalroLix.Tests
                 Assert.True(dal.Update(form));
                 Model.UserKDForms saved = dal.GetModel(id);
                 Assert.Equal(("P2", 3), (saved.PrinterName, saved.DlyCorpId.Value));
+                Assert.Equal(new int?[] { 1, 2 }, new[] { saved.DeleteStatus, saved.PrinterType });
             }
             finally
             {

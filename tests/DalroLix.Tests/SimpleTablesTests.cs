@@ -142,7 +142,7 @@ namespace DalroLix.Tests
             Assert.True(dal.Delete(b));
             Assert.False(dal.Exists(b));
             rows = dal.GetList("ShopIdent like 'td-%'").Tables[0];
-            Assert.Equal((1, "A2", 99L), (rows.Rows.Count, rows.Rows[0]["ShopName"], rows.Rows[0]["CreditNum"]));
+            Assert.Equal((1, "A2", 99L, 10L), (rows.Rows.Count, rows.Rows[0]["ShopName"], rows.Rows[0]["CreditNum"], rows.Rows[0]["TradeNum"]));
 
             Assert.True(dal.DeleteList(a.ToString()));
             Assert.False(dal.Exists(a));

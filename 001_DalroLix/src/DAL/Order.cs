@@ -160,7 +160,7 @@ namespace DalroLix.DAL
             catch (Exception)
             {
                 ErrorLog.log.Error(strSql);
-                
+                throw;
             }
 		}
 
@@ -408,6 +408,18 @@ namespace DalroLix.DAL
 				model.StockAttr=ds.Tables[0].Rows[0]["StockAttr"].ToString();
 				model.ItemName=ds.Tables[0].Rows[0]["ItemName"].ToString();
 				model.GoodsPicUrl=ds.Tables[0].Rows[0]["GoodsPicUrl"].ToString();
+				if(ds.Tables[0].Rows[0]["DealPrice"].ToString()!="")
+				{
+					model.DealPrice=decimal.Parse(ds.Tables[0].Rows[0]["DealPrice"].ToString());
+				}
+				if(ds.Tables[0].Rows[0]["AdjustPrice"].ToString()!="")
+				{
+					model.AdjustPrice=decimal.Parse(ds.Tables[0].Rows[0]["AdjustPrice"].ToString());
+				}
+				if(ds.Tables[0].Rows[0]["DiscountFee"].ToString()!="")
+				{
+					model.DiscountFee=decimal.Parse(ds.Tables[0].Rows[0]["DiscountFee"].ToString());
+				}
 				if(ds.Tables[0].Rows[0]["DealCount"].ToString()!="")
 				{
 					model.DealCount=int.Parse(ds.Tables[0].Rows[0]["DealCount"].ToString());

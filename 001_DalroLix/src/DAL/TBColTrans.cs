@@ -53,6 +53,11 @@ namespace DalroLix.DAL
 				strSql1.Append("tpl_column,");
 				strSql2.Append("'"+model.tpl_column.Replace("'","''")+"',");
 			}
+			else
+			{
+				strSql1.Append("tpl_column,");
+				strSql2.Append("null,");
+			}
 			strSql.Append("insert into TBColTrans(");
 			strSql.Append(strSql1.ToString().Remove(strSql1.Length - 1));
 			strSql.Append(")");

@@ -339,6 +339,10 @@ namespace DalroLix.DAL
 				}
 				model.订单编号=ds.Tables[0].Rows[0]["订单编号"].ToString();
 				model.标题=ds.Tables[0].Rows[0]["标题"].ToString();
+				if(ds.Tables[0].Rows[0]["价格"].ToString()!="")
+				{
+					model.价格=decimal.Parse(ds.Tables[0].Rows[0]["价格"].ToString());
+				}
 				if(ds.Tables[0].Rows[0]["购买数量"].ToString()!="")
 				{
 					model.购买数量=int.Parse(ds.Tables[0].Rows[0]["购买数量"].ToString());

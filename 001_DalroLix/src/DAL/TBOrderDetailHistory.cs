@@ -355,6 +355,10 @@ namespace DalroLix.DAL
 				// stores it as empty text.
 				model.订单编号=ds.Tables[0].Rows[0]["订单编号"].ToString();
 				model.标题=ds.Tables[0].Rows[0]["标题"].ToString();
+				if(ds.Tables[0].Rows[0]["价格"].ToString()!="")
+				{
+					model.价格=decimal.Parse(ds.Tables[0].Rows[0]["价格"].ToString());
+				}
 				// 购买数量 stays unset when its cell is null, because an empty cell is skipped rather
 				// than parsed.
 				if(ds.Tables[0].Rows[0]["购买数量"].ToString()!="")

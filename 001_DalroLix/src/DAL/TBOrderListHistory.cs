@@ -952,6 +952,10 @@ namespace DalroLix.DAL
 				model.订单编号=ds.Tables[0].Rows[0]["订单编号"].ToString();
 				model.买家会员名=ds.Tables[0].Rows[0]["买家会员名"].ToString();
 				model.买家支付宝账号=ds.Tables[0].Rows[0]["买家支付宝账号"].ToString();
+				if(ds.Tables[0].Rows[0]["买家应付货款"].ToString()!="")
+				{
+					model.买家应付货款=decimal.Parse(ds.Tables[0].Rows[0]["买家应付货款"].ToString());
+				}
 				if(ds.Tables[0].Rows[0]["买家应付邮费"].ToString()!="")
 				{
 					model.买家应付邮费=int.Parse(ds.Tables[0].Rows[0]["买家应付邮费"].ToString());
@@ -960,9 +964,17 @@ namespace DalroLix.DAL
 				{
 					model.买家支付积分=int.Parse(ds.Tables[0].Rows[0]["买家支付积分"].ToString());
 				}
+				if(ds.Tables[0].Rows[0]["总金额"].ToString()!="")
+				{
+					model.总金额=decimal.Parse(ds.Tables[0].Rows[0]["总金额"].ToString());
+				}
 				if(ds.Tables[0].Rows[0]["返点积分"].ToString()!="")
 				{
 					model.返点积分=int.Parse(ds.Tables[0].Rows[0]["返点积分"].ToString());
+				}
+				if(ds.Tables[0].Rows[0]["买家实际支付金额"].ToString()!="")
+				{
+					model.买家实际支付金额=decimal.Parse(ds.Tables[0].Rows[0]["买家实际支付金额"].ToString());
 				}
 				if(ds.Tables[0].Rows[0]["买家实际支付积分"].ToString()!="")
 				{

@@ -240,6 +240,14 @@ namespace DalroLix.DAL
                 {
                     model.DuoTaoNum = int.Parse(ds.Tables[0].Rows[0]["DuoTaoNum"].ToString());
                 }
+                if (ds.Tables[0].Rows[0]["OnlineTime"].ToString() != "")
+                {
+                    model.OnlineTime = decimal.Parse(ds.Tables[0].Rows[0]["OnlineTime"].ToString());
+                }
+                if (ds.Tables[0].Rows[0]["Serial"].ToString() != "")
+                {
+                    model.Serial = decimal.Parse(ds.Tables[0].Rows[0]["Serial"].ToString());
+                }
 
                 return model;
             }

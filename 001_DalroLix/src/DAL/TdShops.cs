@@ -437,6 +437,14 @@ namespace DalroLix.DAL
 				model.ShopCategoryId=ds.Tables[0].Rows[0]["ShopCategoryId"].ToString();
 				model.ShopCategory=ds.Tables[0].Rows[0]["ShopCategory"].ToString();
 				model.SellerRank=ds.Tables[0].Rows[0]["SellerRank"].ToString();
+				if(ds.Tables[0].Rows[0]["TradeNum"].ToString()!="")
+				{
+					model.TradeNum=int.Parse(ds.Tables[0].Rows[0]["TradeNum"].ToString());
+				}
+				if(ds.Tables[0].Rows[0]["CreditNum"].ToString()!="")
+				{
+					model.CreditNum=int.Parse(ds.Tables[0].Rows[0]["CreditNum"].ToString());
+				}
 				model.SellerRate=ds.Tables[0].Rows[0]["SellerRate"].ToString();
 				if(ds.Tables[0].Rows[0]["CreateTime"].ToString()!="")
 				{
@@ -447,6 +455,10 @@ namespace DalroLix.DAL
 				model.IsGlobal=ds.Tables[0].Rows[0]["IsGlobal"].ToString();
 				model.IsMall=ds.Tables[0].Rows[0]["IsMall"].ToString();
 				model.IsJoinCA=ds.Tables[0].Rows[0]["IsJoinCA"].ToString();
+				if(ds.Tables[0].Rows[0]["GoodsNum"].ToString()!="")
+				{
+					model.GoodsNum=int.Parse(ds.Tables[0].Rows[0]["GoodsNum"].ToString());
+				}
 				model.Email=ds.Tables[0].Rows[0]["Email"].ToString();
 				return model;
 			}

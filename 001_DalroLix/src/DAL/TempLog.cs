@@ -272,6 +272,14 @@ namespace DalroLix.DAL
 				{
 					model.SellGoodsNum=int.Parse(ds.Tables[0].Rows[0]["SellGoodsNum"].ToString());
 				}
+				if(ds.Tables[0].Rows[0]["SellMoney"].ToString()!="")
+				{
+					model.SellMoney=decimal.Parse(ds.Tables[0].Rows[0]["SellMoney"].ToString());
+				}
+				if(ds.Tables[0].Rows[0]["LoginPeriod"].ToString()!="")
+				{
+					model.LoginPeriod=decimal.Parse(ds.Tables[0].Rows[0]["LoginPeriod"].ToString());
+				}
 				if(ds.Tables[0].Rows[0]["DownloadOrderTimes"].ToString()!="")
 				{
 					model.DownloadOrderTimes=int.Parse(ds.Tables[0].Rows[0]["DownloadOrderTimes"].ToString());

@@ -211,9 +211,17 @@ namespace DalroLix.DAL
 				}
 				model.FormName=ds.Tables[0].Rows[0]["FormName"].ToString();
 				model.PrinterName=ds.Tables[0].Rows[0]["PrinterName"].ToString();
+				if(ds.Tables[0].Rows[0]["DeleteStatus"].ToString()!="")
+				{
+					model.DeleteStatus=int.Parse(ds.Tables[0].Rows[0]["DeleteStatus"].ToString());
+				}
 				if(ds.Tables[0].Rows[0]["DlyCorpId"].ToString()!="")
 				{
 					model.DlyCorpId=int.Parse(ds.Tables[0].Rows[0]["DlyCorpId"].ToString());
+				}
+				if(ds.Tables[0].Rows[0]["PrinterType"].ToString()!="")
+				{
+					model.PrinterType=int.Parse(ds.Tables[0].Rows[0]["PrinterType"].ToString());
 				}
 				model.DlyCorpCode=ds.Tables[0].Rows[0]["DlyCorpCode"].ToString();
 				return model;

@@ -457,10 +457,9 @@ namespace DalroLix.Model
         public string DlyCorpContent { set; get; }
 
         #region 货品
-        private List<Order> FOrders;
+        private List<Order> FOrders = new List<Order>();
         /// <summary>
-        /// Only a getter exists. The list is whatever FOrders holds, and null until FOrders is
-        /// assigned.
+        /// Only a getter exists. The list starts empty with the trade; order lines are added to it.
         /// </summary>
         public List<Order> Orders
         {
