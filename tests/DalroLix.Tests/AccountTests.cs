@@ -48,6 +48,7 @@ namespace DalroLix.Tests
                 Model.TdAuth saved = bll.GetModelByCache(id);
                 Assert.Equal(("t2", 1, 4), (saved.Token, saved.TaoPaiNum.Value, saved.DuoPaiNum.Value));
                 Assert.Equal(new decimal?[] { 3.5m, 7 }, new[] { saved.OnlineTime, saved.Serial });
+                Assert.Equal(3.5m, bll.GetModelList("LicId='d26''lic'").Single().OnlineTime);
             }
             finally
             {
@@ -71,6 +72,7 @@ namespace DalroLix.Tests
                 Assert.Equal(3, saved.PrintDlyTimes);
                 Assert.Equal(2, bll.GetModel("d27-b").OrdersNum);
                 Assert.Equal(new decimal?[] { 8.5m, 1.5m }, new[] { bll.GetModel("d27-b").SellMoney, bll.GetModel("d27-b").LoginPeriod });
+                Assert.Equal(8.5m, bll.GetModelList("AccountId='d27-b'")[0].SellMoney);
             }
             finally
             {

@@ -23,7 +23,7 @@ namespace DalroLix.Tests
                 Assert.Equal(new[] { "【包邮】Cup", "Plate" }, lines.Select(m => m.ItemName));
                 Model.Order cup = bll.GetModel(lines[0].OrderId);
                 Assert.Equal((8000000001L, "sku-1", 2, "WAIT_SELLER_SEND_GOODS"), (cup.TradeId.Value, cup.ItemCode, cup.DealCount.Value, cup.Status));
-                Assert.Equal(12.5m, cup.DealPrice);
+                Assert.Equal(new decimal?[] { 12.5m, 12.5m }, new[] { cup.DealPrice, lines[0].DealPrice });
 
                 cup.ItemName = "Mug"; cup.DealCount = 3;
                 Assert.True(bll.Update(cup));

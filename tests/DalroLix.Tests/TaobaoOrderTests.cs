@@ -18,8 +18,6 @@ namespace DalroLix.Tests
             {
                 Assert.Equal("buyer", order.买家会员名);
                 Assert.True(order.selected);
-                Model.TBOrderList stored = bll.GetModel((int)order.OrderID);
-                Assert.Equal(new decimal?[] { 20m, 32.5m, 30m }, new[] { stored.买家应付货款, stored.总金额, stored.买家实际支付金额 });
                 order.运费 = 20m;
                 order.物流公司 = "申通";
                 Assert.True(bll.Update(order));
@@ -28,6 +26,7 @@ namespace DalroLix.Tests
                 Assert.Equal(20m, saved.运费);
                 Assert.Equal("申通", saved.物流公司);
                 Assert.Equal(new DateTime(2024, 5, 1, 9, 30, 0), saved.订单创建时间);
+                Assert.Equal(new decimal?[] { 20m, 32.5m, 30m }, new[] { saved.买家应付货款, saved.总金额, saved.买家实际支付金额 });
             }
             finally
             {
@@ -50,6 +49,7 @@ namespace DalroLix.Tests
                 Assert.Equal(3, order.宝贝总数量);
                 Assert.True(order.Visible);
                 Assert.Equal(new decimal?[] { 20m, 32.5m, 30m }, new[] { order.买家应付货款, order.总金额, order.买家实际支付金额 });
+                Assert.Equal(30m, bll.GetModelList("订单编号='d6-history'")[0].买家实际支付金额);
                 Assert.True(bll.Delete(id));
                 Assert.False(bll.Exists(id));
             }
@@ -77,6 +77,7 @@ namespace DalroLix.Tests
                 Assert.Equal(4, saved.购买数量);
                 Assert.Equal("SJ01", saved.商家编码);
                 Assert.Equal(9.9m, saved.价格);
+                Assert.Equal(9.9m, bll.GetModelList("订单编号='d7''detail'")[0].价格);
             }
             finally
             {
@@ -97,6 +98,7 @@ namespace DalroLix.Tests
                 Model.TBOrderDetailHistory line = bll.GetModelByCache(id);
                 Assert.Equal("围巾", line.标题);
                 Assert.Equal(5m, line.价格);
+                Assert.Equal(5m, bll.GetModelList("订单编号='d7-history'")[0].价格);
                 Assert.True(bll.Delete(id));
                 Assert.False(bll.Exists(id));
             }

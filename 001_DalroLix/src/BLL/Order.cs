@@ -184,6 +184,18 @@ namespace DalroLix.BLL
 					model.StockAttr= dt.Rows[n]["StockAttr"].ToString();
 					model.ItemName= dt.Rows[n]["ItemName"].ToString();
 					model.GoodsPicUrl= dt.Rows[n]["GoodsPicUrl"].ToString();
+					if(dt.Rows[n]["DealPrice"].ToString()!="")
+					{
+						model.DealPrice=decimal.Parse(dt.Rows[n]["DealPrice"].ToString());
+					}
+					if(dt.Rows[n]["AdjustPrice"].ToString()!="")
+					{
+						model.AdjustPrice=decimal.Parse(dt.Rows[n]["AdjustPrice"].ToString());
+					}
+					if(dt.Rows[n]["DiscountFee"].ToString()!="")
+					{
+						model.DiscountFee=decimal.Parse(dt.Rows[n]["DiscountFee"].ToString());
+					}
 					// An empty DealCount leaves the default count; non-integer text throws.
 					if(dt.Rows[n]["DealCount"].ToString()!="")
 					{

@@ -143,6 +143,10 @@ namespace DalroLix.BLL
                     // Database nulls in text columns become empty strings.
                     model.订单编号 = dt.Rows[n]["订单编号"].ToString();
                     model.标题 = dt.Rows[n]["标题"].ToString();
+                    if (dt.Rows[n]["价格"].ToString() != "")
+                    {
+                        model.价格 = decimal.Parse(dt.Rows[n]["价格"].ToString());
+                    }
                     // An empty quantity stays unset; text that is not an integer throws.
                     if (dt.Rows[n]["购买数量"].ToString() != "")
                     {

@@ -144,6 +144,10 @@ namespace DalroLix.BLL
                     // Text columns map a database null to an empty string, never to null.
                     model.订单编号 = dt.Rows[n]["订单编号"].ToString();
                     model.标题 = dt.Rows[n]["标题"].ToString();
+                    if (dt.Rows[n]["价格"].ToString() != "")
+                    {
+                        model.价格 = decimal.Parse(dt.Rows[n]["价格"].ToString());
+                    }
                     // A quantity that is empty stays unset; text that is not an integer throws and
                     // ends the whole mapping.
                     if (dt.Rows[n]["购买数量"].ToString() != "")

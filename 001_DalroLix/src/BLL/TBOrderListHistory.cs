@@ -139,6 +139,10 @@ namespace DalroLix.BLL
 					model.订单编号=dt.Rows[n]["订单编号"].ToString();
 					model.买家会员名=dt.Rows[n]["买家会员名"].ToString();
 					model.买家支付宝账号=dt.Rows[n]["买家支付宝账号"].ToString();
+					if(dt.Rows[n]["买家应付货款"].ToString()!="")
+					{
+						model.买家应付货款=decimal.Parse(dt.Rows[n]["买家应付货款"].ToString());
+					}
 					if(dt.Rows[n]["买家应付邮费"].ToString()!="")
 					{
 						model.买家应付邮费=int.Parse(dt.Rows[n]["买家应付邮费"].ToString());
@@ -147,9 +151,17 @@ namespace DalroLix.BLL
 					{
 						model.买家支付积分=int.Parse(dt.Rows[n]["买家支付积分"].ToString());
 					}
+					if(dt.Rows[n]["总金额"].ToString()!="")
+					{
+						model.总金额=decimal.Parse(dt.Rows[n]["总金额"].ToString());
+					}
 					if(dt.Rows[n]["返点积分"].ToString()!="")
 					{
 						model.返点积分=int.Parse(dt.Rows[n]["返点积分"].ToString());
+					}
+					if(dt.Rows[n]["买家实际支付金额"].ToString()!="")
+					{
+						model.买家实际支付金额=decimal.Parse(dt.Rows[n]["买家实际支付金额"].ToString());
 					}
 					if(dt.Rows[n]["买家实际支付积分"].ToString()!="")
 					{

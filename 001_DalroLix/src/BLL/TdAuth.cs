@@ -154,6 +154,14 @@ namespace DalroLix.BLL
 					{
 						model.DuoTaoNum=int.Parse(dt.Rows[n]["DuoTaoNum"].ToString());
 					}
+					if(dt.Rows[n]["OnlineTime"].ToString()!="")
+					{
+						model.OnlineTime=decimal.Parse(dt.Rows[n]["OnlineTime"].ToString());
+					}
+					if(dt.Rows[n]["Serial"].ToString()!="")
+					{
+						model.Serial=decimal.Parse(dt.Rows[n]["Serial"].ToString());
+					}
 					modelList.Add(model);
 				}
 			}

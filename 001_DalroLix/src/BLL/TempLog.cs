@@ -162,8 +162,14 @@ namespace DalroLix.BLL
                         model.DownloadOrderCount = int.Parse(dt.Rows[n]["DownloadOrderCount"].ToString());
                     }
 
-                    // SellMoney and LoginPeriod are never read here and stay null in every model
-                    // this method returns.
+                    if (dt.Rows[n]["SellMoney"].ToString() != "")
+                    {
+                        model.SellMoney = decimal.Parse(dt.Rows[n]["SellMoney"].ToString());
+                    }
+                    if (dt.Rows[n]["LoginPeriod"].ToString() != "")
+                    {
+                        model.LoginPeriod = decimal.Parse(dt.Rows[n]["LoginPeriod"].ToString());
+                    }
                     modelList.Add(model);
                 }
             }
