@@ -113,10 +113,12 @@ namespace TelverelUI.Tests
             Assert.Equal(0, button.Fader.CurrentFrame);
             Assert.Equal(SolidLayer(ButtonEx.Style.ColorBack.Normal), LowerHalf(button));
 
-            // The theme's fade settings reach a button made before it and one made after it.
+            // The theme's fade settings reach a button made before it, also once ButtonEx.Style
+            // was replaced, and one made after it.
             using (var folder = new StyleThemeFolder())
             {
                 folder.WriteTheme("Quick", "<Theme><ButtonEx FrameCount=\"4\" FadeInterval=\"20\" /></Theme>");
+                ButtonEx.Style = new ButtonExStyle();
                 ThemeManager.ApplyTheme("Quick");
                 TestButton after = ShowButton();
                 after.Location = new Point(0, 40);

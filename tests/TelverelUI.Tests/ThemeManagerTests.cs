@@ -32,6 +32,7 @@ namespace TelverelUI.Tests
                 _folder.WriteImage("Red", "back.png", back);
             _folder.WriteTheme("Red",
                 "<Theme BaseColor=\"200,60,60\"" + canChangeColor + ">" +
+                "<!-- A comment between the elements is skipped. -->" +
                 "<FormEx BackColor=\"10,20,30\" BackImage=\"back.png\" BackImageLayout=\"Center\" />" +
                 "<ButtonEx BaseColor=\"200,60,60\" UseFade=\"false\" FrameCount=\"4\" />" +
                 "</Theme>");

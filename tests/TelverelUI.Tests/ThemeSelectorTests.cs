@@ -191,6 +191,11 @@ namespace TelverelUI.Tests
             Assert.Equal(0.2, colors.ColorSelectPanel.SelectedHsl.Saturation, 6);
             Assert.Equal(0.2, ThemeManager.BaseHsl.Saturation, 1);
             Assert.NotEqual(chosen.ToArgb(), ThemeManager.BaseColor.ToArgb());
+
+            // Clicking the skin the colour replaced applies it again.
+            Raise(Slot(2), "OnClick", EventArgs.Empty);
+            Assert.Equal("Blue", ThemeManager.ThemeName);
+            Assert.True(Slot(2).Selected);
         }
 
         [Fact]

@@ -51,7 +51,13 @@ namespace Telverel.UI.Forms
         public static ButtonExStyle Style
         {
             get { return ButtonEx._style; }
-            set { ButtonEx._style = value; }
+            set
+            {
+                // The old style's handlers, those of the buttons made so far among them, move to
+                // the new one, so the buttons follow it and Dispose unsubscribes them from it.
+                ButtonEx._style.MoveHandlersTo(value);
+                ButtonEx._style = value;
+            }
         }
 
 

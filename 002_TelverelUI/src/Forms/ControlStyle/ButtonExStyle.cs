@@ -212,6 +212,20 @@ namespace Telverel.UI.Forms.ControlStyle
             return ColorConverterEx.HSLToColor(new HSL(hue, sat, lum));
         }
 
+        /// <summary>
+        /// Moves the handlers of both events to <paramref name="style"/>, which takes this
+        /// style's place as <see cref="ButtonEx.Style"/>.
+        /// </summary>
+        internal void MoveHandlersTo(ButtonExStyle style)
+        {
+            EventHandler styleChanged = StyleChanged;
+            EventHandler colorChanged = ColorChanged;
+            StyleChanged = null;
+            ColorChanged = null;
+            style.StyleChanged += styleChanged;
+            style.ColorChanged += colorChanged;
+        }
+
         private void OnStyleChanged()
         {
             EventHandler handler = StyleChanged;

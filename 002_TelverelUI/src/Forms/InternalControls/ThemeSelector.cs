@@ -107,7 +107,8 @@ namespace Telverel.UI.Forms.InternalControls
                     bool isExceed13 = false;
                     // Slots 2..13 hold custom skins. Once all are used the index goes to 14, is
                     // stepped back, and the new skin overwrites slot 13. That slot's handlers are
-                    // already attached, so they are not added twice.
+                    // already attached, so they are not added twice, and its old preview image is
+                    // released.
                     this._skinSelectBtnIndex++;
                     if (this._skinSelectBtnIndex == 14)
                     {
@@ -122,6 +123,10 @@ namespace Telverel.UI.Forms.InternalControls
                         btn.Click += this.BtnSkinSelect_Click;
                         btn.MouseHover += this.BtnSkinSelect_MouseHover;
                         btn.MouseLeave += this.BtnSkinSelect_MouseLeave;
+                    }
+                    else
+                    {
+                        btn.Image.Dispose();
                     }
                     // The new skin counts as both committed and showing, so leaving its button
                     // triggers no restore.
@@ -140,6 +145,7 @@ namespace Telverel.UI.Forms.InternalControls
 
                     ThemeManager.ApplyTheme(dirname);
                 }
+                dlg.Dispose();
                 // The add button acts as a command and never stays selected.
                 this._skinSelector.themeSelectButton14.Selected = false;
             };
@@ -206,6 +212,9 @@ namespace Telverel.UI.Forms.InternalControls
                     ThemeManager.SetDefaultTheme();
                 }
                 ThemeManager.ChangeColor(this._colorsSelector.ColorSelectPanel.SelectedColor);
+                // The recoloured theme shown is none of the skins, so a click on any skin, the
+                // committed one too, applies it again.
+                this._currentThemeType = new ThemeType(false, null);
             }
         }
 

@@ -317,8 +317,9 @@ namespace Telverel.UI.Forms.Theme
 
                 CalcColors(_baseHsl);
 
-                // Only direct children of the root are applied, in document order.
-                foreach (XmlNode node in root.ChildNodes)
+                // Only the root's child elements are applied, in document order; comments and
+                // other nodes between them are skipped.
+                foreach (XmlNode node in root.SelectNodes("*"))
                 {
                     SetTheme(node as XmlElement);
                 }

@@ -719,6 +719,7 @@ namespace Telverel.UI.Forms.Utils
             }
 
             g.DrawImage(image, destRect, srcRect.X, srcRect.Y, srcRect.Width, srcRect.Height, GraphicsUnit.Pixel, imgAttr);
+            imgAttr.Dispose();
         }
 
         /// <summary>
