@@ -131,6 +131,7 @@ namespace DalroLix.Tests
                 DataRow row = bll.GetList("TradeNo='d4-fields'", "TradeId,PrintNo as 打印编号").Tables[0].Rows[0];
                 Assert.Equal(("d4-fields", "杭州"), (row["交易编号"], row["收货人城市"]));
                 Assert.NotEqual(DBNull.Value, row["TradeId"]);
+                Assert.True(bll.GetList("", "PrintNo as 打印编号").Tables[0].Columns.Contains("打印编号"));
 
                 Model.Trade trade = bll.GetModelList("TradeNo='d4-fields'", "").Single();
                 Assert.Equal(("d4-fields", "buyer'id", 25.5m), (trade.TradeNo, trade.BuyerIdent, trade.PayFeeTotal.Value));
