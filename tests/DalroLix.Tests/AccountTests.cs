@@ -4,7 +4,7 @@ using Xunit;
 
 namespace DalroLix.Tests
 {
-    // D9: buyer statistics; D26: authorisation records; D27: usage statistics per account.
+    // Buyer statistics; authorisation records; usage statistics per account.
     public class AccountTests
     {
         [Fact]

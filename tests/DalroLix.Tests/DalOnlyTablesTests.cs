@@ -4,7 +4,7 @@ using Xunit;
 
 namespace DalroLix.Tests
 {
-    // D29: the tables that have a DAL class only.
+    // The tables that have a DAL class only.
     public class DalOnlyTablesTests
     {
         [Fact]

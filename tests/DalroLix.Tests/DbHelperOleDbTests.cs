@@ -6,7 +6,7 @@ using Xunit;
 
 namespace DalroLix.Tests
 {
-    // D1: SQL on the shipped database, through DbHelperOleDb and the OLE DB stand-in.
+    // SQL on the shipped database, through DbHelperOleDb and the OLE DB stand-in.
     public class DbHelperOleDbTests
     {
         [Fact]

@@ -2,7 +2,7 @@ using Xunit;
 
 namespace DalroLix.Tests
 {
-    // D10: couriers and their waybill numbering.
+    // Couriers and their waybill numbering.
     public class DlyCorpTests
     {
         [Fact]

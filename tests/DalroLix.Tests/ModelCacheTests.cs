@@ -2,7 +2,7 @@ using Xunit;
 
 namespace DalroLix.Tests
 {
-    // D2: GetModelByCache keeps a model for the ModelCache minutes of App.config.
+    // GetModelByCache keeps a model for the ModelCache minutes of App.config.
     public class ModelCacheTests
     {
         [Fact]

@@ -6,7 +6,7 @@ using Xunit;
 
 namespace DalroLix.Tests
 {
-    // D5: the order lines of a trade, through BLL.Order on the shipped database.
+    // The order lines of a trade, through BLL.Order on the shipped database.
     public class OrderTests
     {
         private readonly BLL.Order bll = new BLL.Order();

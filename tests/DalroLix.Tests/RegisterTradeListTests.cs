@@ -7,7 +7,7 @@ using Xunit;
 
 namespace DalroLix.Tests
 {
-    // D30: the waybill print models built from shops, trades and their order lines.
+    // The waybill print models built from shops, trades and their order lines.
     public class RegisterTradeListTests
     {
         private readonly BLL.Trade trades = new BLL.Trade();

@@ -3,7 +3,7 @@ using Xunit;
 
 namespace DalroLix.Tests
 {
-    // D13: destination routing rules; D14: packing-slip field settings; D20: delivery orders.
+    // Destination routing rules; packing-slip field settings; delivery orders.
     public class ShippingTests
     {
         [Fact]

@@ -5,7 +5,7 @@ using Xunit;
 
 namespace DalroLix.Tests
 {
-    // D3: shops and their sender details.
+    // Shops and their sender details.
     public class ShopTests
     {
         [Fact]

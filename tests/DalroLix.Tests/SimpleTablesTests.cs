@@ -7,11 +7,11 @@ using Xunit;
 
 namespace DalroLix.Tests
 {
-    // D11, D12, D15-D19, D22, D24, D25, D28 and DAL.TdShops of D29: the tables whose BLL offers only the
-    // standard set, each run through one add/read/update/delete cycle on the shipped database.
+    // The tables whose BLL offers only the standard set, each run through one add/read/update/delete cycle
+    // on the shipped database.
     public class SimpleTablesTests
     {
-        [Fact] // D11
+        [Fact]
         public void DlyCorpTplKeepsNumberingPerCourierTemplate()
         {
             var a = Filled<Model.DlyCorpTpl>("a");
@@ -21,7 +21,7 @@ namespace DalroLix.Tests
             AddReadUpdateDelete(new BLL.DlyCorpTpl(), "tpl_id", a, b, m => { m.startno = "000100"; m.stepvalue = 5; });
         }
 
-        [Fact] // D12
+        [Fact]
         public void OmeDlyCorpKeepsCourierCompanies()
         {
             var a = Filled<Model.ome_dly_corp>("a");
@@ -31,28 +31,28 @@ namespace DalroLix.Tests
             AddReadUpdateDelete(new BLL.ome_dly_corp(), "corp_id", a, b, m => { m.disabled = false; m.ordernum = null; });
         }
 
-        [Fact] // D15
+        [Fact]
         public void PrintItemTransMapsDataFieldsToPrintItems()
         {
             AddReadUpdateDelete(new BLL.PrintItemTrans(), "ItemId", Filled<Model.PrintItemTrans>("a"), Filled<Model.PrintItemTrans>("b"),
                 m => m.TplItem = "收件人");
         }
 
-        [Fact] // D16
+        [Fact]
         public void GiftsTemplateKeepsTemplateNames()
         {
             AddReadUpdateDelete(new BLL.GiftsTemplate(), "ID", Filled<Model.GiftsTemplate>("a"), Filled<Model.GiftsTemplate>("b"),
                 m => m.TemplateName = "O'Brien's gifts");
         }
 
-        [Fact] // D17
+        [Fact]
         public void ProductPosKeepsShelfPositions()
         {
             AddReadUpdateDelete(new BLL.ProductPos(), "pos_id", Filled<Model.ProductPos>("a"), Filled<Model.ProductPos>("b"),
                 m => m.pos = "A-03-2");
         }
 
-        [Fact] // D18
+        [Fact]
         public void RegionKeepsRegionsUnderTheirParent()
         {
             var a = new Model.Region { RegionId = 110000, Type = 1, Name = "北京", ParentId = 0, ZipCode = "100000" };
@@ -60,7 +60,7 @@ namespace DalroLix.Tests
             AddReadUpdateDelete(new BLL.Region(), "RegionId", a, b, m => { m.Name = "北京市区"; m.ParentId = null; });
         }
 
-        [Fact] // D19
+        [Fact]
         public void OmeBranchKeepsBranches()
         {
             var a = Filled<Model.ome_branch>("a");
@@ -70,7 +70,7 @@ namespace DalroLix.Tests
             AddReadUpdateDelete(new BLL.ome_branch(), "branch_id", a, b, m => { m.filter_order_taker = false; m.address = "新地址"; });
         }
 
-        [Fact] // D22
+        [Fact]
         public void SMSentLogsSentMessages()
         {
             var a = Filled<Model.SMSent>("a");
@@ -80,14 +80,14 @@ namespace DalroLix.Tests
             AddReadUpdateDelete(new BLL.SMSent(), "SendId", a, b, m => { m.SendTime = new DateTime(2024, 5, 2, 9, 0, 0); m.SMSTemplateId = null; });
         }
 
-        [Fact] // D24
+        [Fact]
         public void AppConfigKeepsSettingsPerShop()
         {
             AddReadUpdateDelete(new BLL.AppConfig(), "ConfigId", Filled<Model.AppConfig>("a"), Filled<Model.AppConfig>("b"),
                 m => m.CValue = "on");
         }
 
-        [Fact] // D25
+        [Fact]
         public void TBShopKeepsShopProfiles()
         {
             var a = Filled<Model.TBShop>("a");
@@ -95,7 +95,7 @@ namespace DalroLix.Tests
             AddReadUpdateDelete(new BLL.TBShop(), "ID", a, Filled<Model.TBShop>("b"), m => { m.SellerCredit = "5"; m.CreateTime = null; });
         }
 
-        [Fact] // D28: the table has no key, so Update, Delete() and GetModel() act on all of its rows.
+        [Fact] // The table has no key, so Update, Delete() and GetModel() act on all of its rows.
         public void TdShopTempLogUpdatesAndDeletesAllItsRows()
         {
             var bll = new BLL.TdShopTempLog();
@@ -121,7 +121,7 @@ namespace DalroLix.Tests
             Assert.False(bll.Delete());
         }
 
-        [Fact] // D29: DAL.TdShops, which has no BLL.
+        [Fact] // DAL.TdShops, which has no BLL.
         public void TdShopsKeepsShopsThroughItsDal()
         {
             var dal = new DAL.TdShops();

@@ -2,7 +2,7 @@ using Xunit;
 
 namespace DalroLix.Tests
 {
-    // D21: SMS templates; D23: the SMS service account.
+    // SMS templates; the SMS service account.
     public class SmsTests
     {
         [Fact]

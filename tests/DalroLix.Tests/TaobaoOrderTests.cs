@@ -4,7 +4,7 @@ using Xunit;
 
 namespace DalroLix.Tests
 {
-    // D6 and D7: Taobao orders and their lines, current and archived; D8: trade ratings.
+    // Taobao orders and their lines, current and archived; trade ratings.
     public class TaobaoOrderTests
     {
         [Fact]

@@ -3,7 +3,7 @@ using Xunit;
 
 namespace DalroLix.Tests
 {
-    // D8: trade ratings, keyed by their text ID.
+    // Trade ratings, keyed by their text ID.
     public class TradeRatesTests
     {
         [Fact]

@@ -5,7 +5,7 @@ using Xunit;
 
 namespace DalroLix.Tests
 {
-    // D4: downloaded trades, through BLL.Trade on the shipped database.
+    // Downloaded trades, through BLL.Trade on the shipped database.
     public class TradeTests
     {
         private readonly BLL.Trade bll = new BLL.Trade();
