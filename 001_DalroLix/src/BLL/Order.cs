@@ -5,7 +5,7 @@ using DalroLix.DBUtility;//Please add references
 namespace DalroLix.BLL
 {
 	/// <summary>
-	/// ҵ务逻辑类Order 的摘要说明。
+	/// 业务逻辑类Order 的摘要说明。
 	/// </summary>
 	public class Order
 	{

@@ -20,10 +20,6 @@ namespace DalroLix.Model
 		private int? _printshippingtimes;
 		private int? _printpickingtimes;
 		private int? _sellgoodsnum;
-		/// <summary>
-		/// The BLL mapping never fills SellMoney or LoginPeriod, so they hold only what a caller
-		/// sets.
-		/// </summary>
 		private decimal? _sellmoney;
 		private decimal? _loginperiod;
 		private int? _downloadordertimes;
