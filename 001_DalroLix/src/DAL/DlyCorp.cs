@@ -69,7 +69,7 @@ namespace DalroLix.DAL
 			if (model.IsReadOnly != null)
 			{
 				strSql1.Append("IsReadOnly,");
-				strSql2.Append(""+((bool)model.IsReadOnly?1:0)+",");
+				strSql2.Append(""+(model.IsReadOnly?1:0)+",");
 			}
 			if (model.TBCode != null)
 			{
@@ -114,7 +114,7 @@ namespace DalroLix.DAL
 			if (model.disabled != null)
 			{
 				strSql1.Append("disabled,");
-				strSql2.Append(""+((bool)model.disabled?1:0)+",");
+				strSql2.Append(""+(model.disabled?1:0)+",");
 			}
 			if (model.SysPrtModeName != null)
 			{
@@ -175,7 +175,7 @@ namespace DalroLix.DAL
 			}
 			if (model.IsReadOnly != null)
 			{
-				strSql.Append("IsReadOnly="+((bool)model.IsReadOnly?1:0)+",");
+				strSql.Append("IsReadOnly="+(model.IsReadOnly?1:0)+",");
 			}
 			if (model.TBCode != null)
 			{
@@ -211,7 +211,7 @@ namespace DalroLix.DAL
 			}
 			if (model.disabled != null)
 			{
-				strSql.Append("disabled="+((bool)model.disabled?1:0)+",");
+				strSql.Append("disabled="+(model.disabled?1:0)+",");
 			}
 			if (model.SysPrtModeName != null)
 			{
@@ -311,7 +311,7 @@ namespace DalroLix.DAL
 			}
 			if (model.IsReadOnly != null)
 			{
-				strSql.Append("IsReadOnly="+((bool)model.IsReadOnly?1:0)+",");
+				strSql.Append("IsReadOnly="+(model.IsReadOnly?1:0)+",");
 			}
 			if (model.TBCode != null)
 			{

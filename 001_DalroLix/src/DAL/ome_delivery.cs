@@ -63,9 +63,9 @@ namespace DalroLix.DAL
 				strSql2.Append(""+model.tenant_id+",");
 			}
 			strSql1.Append("is_protect,");
-			strSql2.Append(""+((bool)model.is_protect?1:0)+",");
+			strSql2.Append(""+(model.is_protect?1:0)+",");
 			strSql1.Append("is_cod,");
-			strSql2.Append(""+((bool)model.is_cod?1:0)+",");
+			strSql2.Append(""+(model.is_cod?1:0)+",");
 			if (model.delivery != null)
 			{
 				strSql1.Append("delivery,");
@@ -152,7 +152,7 @@ namespace DalroLix.DAL
 				strSql2.Append("'"+SqlText(model.memo)+"',");
 			}
 			strSql1.Append("disabled,");
-			strSql2.Append(""+((bool)model.disabled?1:0)+",");
+			strSql2.Append(""+(model.disabled?1:0)+",");
 			if (model.branch_id != null)
 			{
 				strSql1.Append("branch_id,");
@@ -164,20 +164,20 @@ namespace DalroLix.DAL
 				strSql2.Append("'"+SqlText(model.branch_name)+"',");
 			}
 			strSql1.Append("stock_status,");
-			strSql2.Append(""+((bool)model.stock_status?1:0)+",");
+			strSql2.Append(""+(model.stock_status?1:0)+",");
 			strSql1.Append("deliv_status,");
-			strSql2.Append(""+((bool)model.deliv_status?1:0)+",");
+			strSql2.Append(""+(model.deliv_status?1:0)+",");
 			strSql1.Append("expre_status,");
-			strSql2.Append(""+((bool)model.expre_status?1:0)+",");
+			strSql2.Append(""+(model.expre_status?1:0)+",");
 			if (model.logitmpl != null)
 			{
 				strSql1.Append("logitmpl,");
 				strSql2.Append("'"+SqlText(model.logitmpl)+"',");
 			}
 			strSql1.Append("verify,");
-			strSql2.Append(""+((bool)model.verify?1:0)+",");
+			strSql2.Append(""+(model.verify?1:0)+",");
 			strSql1.Append("process,");
-			strSql2.Append(""+((bool)model.process?1:0)+",");
+			strSql2.Append(""+(model.process?1:0)+",");
 			if (model.net_weight != null)
 			{
 				strSql1.Append("net_weight,");
@@ -231,8 +231,8 @@ namespace DalroLix.DAL
 			{
 				strSql.Append("tenant_id= null ,");
 			}
-			strSql.Append("is_protect="+((bool)model.is_protect?1:0)+",");
-			strSql.Append("is_cod="+((bool)model.is_cod?1:0)+",");
+			strSql.Append("is_protect="+(model.is_protect?1:0)+",");
+			strSql.Append("is_cod="+(model.is_cod?1:0)+",");
 			if (model.delivery != null)
 			{
 				strSql.Append("delivery='"+SqlText(model.delivery)+"',");
@@ -369,7 +369,7 @@ namespace DalroLix.DAL
 			{
 				strSql.Append("memo= null ,");
 			}
-			strSql.Append("disabled="+((bool)model.disabled?1:0)+",");
+			strSql.Append("disabled="+(model.disabled?1:0)+",");
 			if (model.branch_id != null)
 			{
 				strSql.Append("branch_id="+model.branch_id+",");
@@ -386,9 +386,9 @@ namespace DalroLix.DAL
 			{
 				strSql.Append("branch_name= null ,");
 			}
-			strSql.Append("stock_status="+((bool)model.stock_status?1:0)+",");
-			strSql.Append("deliv_status="+((bool)model.deliv_status?1:0)+",");
-			strSql.Append("expre_status="+((bool)model.expre_status?1:0)+",");
+			strSql.Append("stock_status="+(model.stock_status?1:0)+",");
+			strSql.Append("deliv_status="+(model.deliv_status?1:0)+",");
+			strSql.Append("expre_status="+(model.expre_status?1:0)+",");
 			if (model.logitmpl != null)
 			{
 				strSql.Append("logitmpl='"+SqlText(model.logitmpl)+"',");
@@ -397,8 +397,8 @@ namespace DalroLix.DAL
 			{
 				strSql.Append("logitmpl= null ,");
 			}
-			strSql.Append("verify="+((bool)model.verify?1:0)+",");
-			strSql.Append("process="+((bool)model.process?1:0)+",");
+			strSql.Append("verify="+(model.verify?1:0)+",");
+			strSql.Append("process="+(model.process?1:0)+",");
 			if (model.net_weight != null)
 			{
 				strSql.Append("net_weight="+model.net_weight+",");
