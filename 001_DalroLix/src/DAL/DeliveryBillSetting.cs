@@ -132,7 +132,7 @@ namespace DalroLix.DAL
 			strSql.Append(")");
 			strSql.Append(" values (");
 			strSql.Append(strSql2.ToString().Remove(strSql2.Length-1));
-			strSql.Append(")");;
+			strSql.Append(")");
 			DbHelperOleDb.ExecuteSql(strSql.ToString());
 		}
 		/// <summary>

@@ -413,7 +413,7 @@ namespace DalroLix.DAL
                     dr["发件人邮编"] = "310012";
                     dr["自定义1"] = "自定义1";
                     dr["自定义2"] = "自定义1";
-                    dr["自定义3"] = "自定义3"; ;
+                    dr["自定义3"] = "自定义3";
                     Dt.Rows.Add(dr);
                     return Dt;
                 }

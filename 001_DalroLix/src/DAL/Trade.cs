@@ -680,7 +680,7 @@ namespace DalroLix.DAL
             {
                 return true;
             }
-            return false;;
+            return false;
         }
         /// <summary>
         /// 重置全部发货状态
