@@ -370,8 +370,7 @@ namespace DalroLix.DAL
             /// <returns></returns>
             public System.Data.DataTable GetPrintList(string WhereStr)
             {
-                System.Data.DataTable dt = new System.Data.DataTable();
-                dt = Sadl.GetPrintList(WhereStr).Tables[0];
+                System.Data.DataTable dt = Sadl.GetPrintList(WhereStr).Tables[0];
                 if (dt.Rows.Count > 0)
                 {
                     return dt;
@@ -495,8 +494,8 @@ namespace DalroLix.DAL
             /// <returns></returns>
             public List<RegisterModelTrade> GetModelListTrade(string strWhere, string Fields, bool sfhb, NameValueCollection PrintListCodeUser, string KddModel, string ReplaceStr)
             {
-                System.Data.DataSet Dt = Tdal.GetList(strWhere, Fields);
-                return DataTableToListRegister(Dt.Tables[0], sfhb, PrintListCodeUser, KddModel, ReplaceStr);
+                System.Data.DataSet ds = Tdal.GetList(strWhere, Fields);
+                return DataTableToListRegister(ds.Tables[0], sfhb, PrintListCodeUser, KddModel, ReplaceStr);
             }
             /// <summary>
             /// DataTable转换成快递物流模型
@@ -686,8 +685,8 @@ namespace DalroLix.DAL
             /// <returns></returns>
             public List<RegisterModelOrder> GetModelListOrder(string strWhere,string Fields)
             {
-                System.Data.DataSet Dt = Odal.GetList(strWhere,Fields);
-                return DataTableToListOrder(Dt.Tables[0]);
+                System.Data.DataSet ds = Odal.GetList(strWhere,Fields);
+                return DataTableToListOrder(ds.Tables[0]);
             }
             /// <summary>
             /// 数据集转换成模型
