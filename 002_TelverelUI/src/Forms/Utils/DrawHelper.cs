@@ -1248,19 +1248,19 @@ namespace Telverel.UI.Forms.Utils
 
                     // Zoom fits the whole image by the smaller of the two scale factors and
                     // centres it on the other axis. For example, bounds 200x100 and an image of
-                    // 400x100 give num = 0.5 and num2 = 1. That takes the lower branch: width 200,
-                    // height (int)(100*0.5+0.5) = 50, and Y = (100-50)/2 = 25.
+                    // 400x100 give widthRatio = 0.5 and heightRatio = 1. That takes the lower
+                    // branch: width 200, height (int)(100*0.5+0.5) = 50, and Y = (100-50)/2 = 25.
                     case ImageLayout.Zoom:
                         {
                             Size size = backgroundImage.Size;
-                            float num = ((float)bounds.Width) / ((float)size.Width);
-                            float num2 = ((float)bounds.Height) / ((float)size.Height);
-                            if (num >= num2)
+                            float widthRatio = (float)bounds.Width / size.Width;
+                            float heightRatio = (float)bounds.Height / size.Height;
+                            if (widthRatio >= heightRatio)
                             {
                                 result.Height = bounds.Height;
                                 // Adding 0.5 before truncation rounds to the nearest pixel for
                                 // positive sizes.
-                                result.Width = (int)((size.Width * num2) + 0.5);
+                                result.Width = (int)((size.Width * heightRatio) + 0.5);
                                 // Centring is applied only for non-negative origins, and the
                                 // offset is again measured from zero.
                                 if (bounds.X >= 0)
@@ -1272,7 +1272,7 @@ namespace Telverel.UI.Forms.Utils
                             }
 
                             result.Width = bounds.Width;
-                            result.Height = (int)((size.Height * num) + 0.5);
+                            result.Height = (int)((size.Height * widthRatio) + 0.5);
                             if (bounds.Y >= 0)
                             {
                                 result.Y = (bounds.Height - result.Height) / 2;
@@ -1342,12 +1342,12 @@ namespace Telverel.UI.Forms.Utils
                     case BackImageLayout.Zoom:
                         {
                             Size size = backgroundImage.Size;
-                            float num = ((float)bounds.Width) / ((float)size.Width);
-                            float num2 = ((float)bounds.Height) / ((float)size.Height);
-                            if (num >= num2)
+                            float widthRatio = (float)bounds.Width / size.Width;
+                            float heightRatio = (float)bounds.Height / size.Height;
+                            if (widthRatio >= heightRatio)
                             {
                                 result.Height = bounds.Height;
-                                result.Width = (int)((size.Width * num2) + 0.5);
+                                result.Width = (int)((size.Width * heightRatio) + 0.5);
                                 if (bounds.X >= 0)
                                 {
                                     result.X = (bounds.Width - result.Width) / 2;
@@ -1357,7 +1357,7 @@ namespace Telverel.UI.Forms.Utils
                             }
 
                             result.Width = bounds.Width;
-                            result.Height = (int)((size.Height * num) + 0.5);
+                            result.Height = (int)((size.Height * widthRatio) + 0.5);
                             if (bounds.Y >= 0)
                             {
                                 result.Y = (bounds.Height - result.Height) / 2;
