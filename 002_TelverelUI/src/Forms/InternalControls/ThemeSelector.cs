@@ -585,11 +585,11 @@ namespace Telverel.UI.Forms.InternalControls
             // 
             // tbOpacity
             // 
-            this.tbOpacity.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left) 
-            | System.Windows.Forms.AnchorStyles.Right)));
+            this.tbOpacity.Anchor = System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left
+            | System.Windows.Forms.AnchorStyles.Right;
             this.tbOpacity.AutoSize = false;
             this.tbOpacity.BarStyle = Telverel.UI.Forms.InternalControls.HSLTrackBarStyle.Opacity;
-            this.tbOpacity.BaseColor = System.Drawing.Color.FromArgb(((int)(((byte)(40)))), ((int)(((byte)(194)))), ((int)(((byte)(221)))));
+            this.tbOpacity.BaseColor = System.Drawing.Color.FromArgb(40, 194, 221);
             this.tbOpacity.Location = new System.Drawing.Point(0, 164);
             this.tbOpacity.Maximum = 70;
             this.tbOpacity.Name = "tbOpacity";
