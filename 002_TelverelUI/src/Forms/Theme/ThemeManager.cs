@@ -552,7 +552,7 @@ namespace Telverel.UI.Forms.Theme
 
                 // A negative n shrinks luminance proportionally. Example: 120 with n -100 gives
                 // 120*9900/10000 = 118.
-                return (int)(luminance * (n + 10000) / 10000);
+                return luminance * (n + 10000) / 10000;
             }
 
             int newLuminance = luminance;
