@@ -23,7 +23,7 @@ namespace Telverel.UI.Forms
         bool _drawFocus = true;
         bool _useFade = true;
         int _frameCount = 10;
-        int _fadeInternal = 30;
+        int _fadeInterval = 30;
         static ButtonExStyle _style = new ButtonExStyle();
         Dictionary<int, IList<Rectangle>> _horizontalLayerBounds;
         Dictionary<int, IList<Rectangle>> _verticalLayerBounds;
@@ -295,10 +295,10 @@ namespace Telverel.UI.Forms
         }
         protected int FadeInterval
         {
-            get { return _fadeInternal; }
+            get { return _fadeInterval; }
             set
             {
-                _fadeInternal = value;
+                _fadeInterval = value;
                 FadeManager.Interval = value;
             }
         }
@@ -400,7 +400,7 @@ namespace Telverel.UI.Forms
                     element,
                     _horizontalLayerBounds[i], _verticalLayerBounds[i]);
 
-                DrawTextAndImgae(g);
+                DrawTextAndImage(g);
 
                 rect.Width -= 1;
                 rect.Height -= 1;
@@ -430,7 +430,7 @@ namespace Telverel.UI.Forms
         /// <summary>
         /// 绘制图片和文本
         /// </summary>
-        private void DrawTextAndImgae(Graphics g)
+        private void DrawTextAndImage(Graphics g)
         {
             Rectangle imageRect, textRect;
             CalcRects(out imageRect, out textRect);
@@ -469,7 +469,7 @@ namespace Telverel.UI.Forms
                 index = element.BitmapInfo.StateIndex.Disabled;
             }
             DrawPartImage(g, img, rect, element.BitmapInfo, index);
-            DrawTextAndImgae(g);
+            DrawTextAndImage(g);
         }
         private void DrawPartImage(Graphics g, Image image, Rectangle rect, Forms.ControlStyle.BitmapInfo info, int index)
         {
@@ -532,7 +532,7 @@ namespace Telverel.UI.Forms
             base.BackColor = Color.Transparent;
             _useFade = _style.UseFade;
             _frameCount = _style.FrameCount;
-            _fadeInternal = _style.FadeInterval;
+            _fadeInterval = _style.FadeInterval;
 
             _style.StyleChanged += new EventHandler(Style_StyleChanged);
             _style.ColorChanged += new EventHandler(Style_ColorChanged);

@@ -858,12 +858,12 @@ namespace Telverel.UI.Forms.Utils
                 //处理透明图片
                 using (var transformBmp = new Bitmap(bmp.Width, bmp.Height))
                 {
-                    using (Graphics tempGrapgics = Graphics.FromImage(transformBmp))
+                    using (Graphics tempGraphics = Graphics.FromImage(transformBmp))
                     {
                         using (var attr = new ImageAttributes())
                         {
                             attr.SetColorKey(transParentColor, transParentColor);
-                            tempGrapgics.DrawImage(bmp, new Rectangle(0, 0, bmp.Width, bmp.Height), 0, 0, bmp.Width, bmp.Height, GraphicsUnit.Pixel, attr);
+                            tempGraphics.DrawImage(bmp, new Rectangle(0, 0, bmp.Width, bmp.Height), 0, 0, bmp.Width, bmp.Height, GraphicsUnit.Pixel, attr);
                         }
                     }
 
