@@ -447,8 +447,6 @@ namespace Telverel.UI.Forms
             ImageBackgroundElement element = _style.ImageBack;
             Image img = element.Bitmap.Bitmap;
 
-            int width = img.Width / element.BitmapInfo.Count;
-
             int index;
             if (Enabled)
             {
@@ -789,9 +787,6 @@ namespace Telverel.UI.Forms
                     }
                     break;
             }
-            if (textRect.Width < 0) textRect.Width = 0;
-            if (textRect.Height < 0) textRect.Height = 0;
-
             if (textRect.Width < 0) textRect.Width = 0;
             if (textRect.Height < 0) textRect.Height = 0;
         }
