@@ -161,14 +161,14 @@ namespace Telverel.UI.Forms.Utils
                     // The cast assumes the Type value matches the concrete class. A mismatch
                     // leaves the variable null, and reading Color then throws.
                     var solidLayer = layer as SolidLayer;
-                    var backColor = new SolidBrush(solidLayer.Color);
+                    var solidBack = new SolidBrush(solidLayer.Color);
                     try
                     {
-                        g.FillRectangle(backColor, bounds);
+                        g.FillRectangle(solidBack, bounds);
                     }
                     finally
                     {
-                        backColor.Dispose();
+                        solidBack.Dispose();
                     }
 
                     break;
@@ -256,14 +256,14 @@ namespace Telverel.UI.Forms.Utils
                     {
                         case LayerType.Solid:
                             var solidLayer = layer as SolidLayer;
-                            var backColor = new SolidBrush(solidLayer.Color);
+                            var solidBack = new SolidBrush(solidLayer.Color);
                             try
                             {
-                                g.FillPath(backColor, path);
+                                g.FillPath(solidBack, path);
                             }
                             finally
                             {
-                                backColor.Dispose();
+                                solidBack.Dispose();
                             }
 
                             break;
@@ -957,18 +957,18 @@ namespace Telverel.UI.Forms.Utils
             // rectangle.
             if (backgroundImageLayout == ImageLayout.Tile)
             {
-                using (var attr = new TextureBrush(backgroundImage, WrapMode.Tile))
+                using (var textureBrush = new TextureBrush(backgroundImage, WrapMode.Tile))
                 {
                     // Translating the brush transform moves the tile grid with the scrolled
                     // content, while the fill stays inside the visible clip rectangle.
                     if (scrollOffset != Point.Empty)
                     {
-                        Matrix transform = attr.Transform;
+                        Matrix transform = textureBrush.Transform;
                         transform.Translate(scrollOffset.X, scrollOffset.Y);
-                        attr.Transform = transform;
+                        textureBrush.Transform = transform;
                     }
 
-                    g.FillRectangle(attr, clipRect);
+                    g.FillRectangle(textureBrush, clipRect);
                 }
             }
             else
@@ -1059,9 +1059,9 @@ namespace Telverel.UI.Forms.Utils
             // Tile layout paints neither the back colour nor the edge fades.
             if (backgroundImageLayout == BackImageLayout.Tile)
             {
-                using (var attr = new TextureBrush(backgroundImage, WrapMode.Tile))
+                using (var textureBrush = new TextureBrush(backgroundImage, WrapMode.Tile))
                 {
-                    g.FillRectangle(attr, bounds);
+                    g.FillRectangle(textureBrush, bounds);
                 }
             }
             else
@@ -1398,14 +1398,14 @@ namespace Telverel.UI.Forms.Utils
                     {
                         case LayerType.Solid:
                             var solidLayer = layer as SolidLayer;
-                            var backColor = new SolidBrush(solidLayer.Color);
+                            var solidBack = new SolidBrush(solidLayer.Color);
                             try
                             {
-                                g.FillRectangle(backColor, rect);
+                                g.FillRectangle(solidBack, rect);
                             }
                             finally
                             {
-                                backColor.Dispose();
+                                solidBack.Dispose();
                             }
 
                             break;
@@ -1447,14 +1447,14 @@ namespace Telverel.UI.Forms.Utils
                     {
                         case LayerType.Solid:
                             var solidLayer = layer as SolidLayer;
-                            var backColor = new SolidBrush(solidLayer.Color);
+                            var solidBack = new SolidBrush(solidLayer.Color);
                             try
                             {
-                                g.FillRectangle(backColor, rect);
+                                g.FillRectangle(solidBack, rect);
                             }
                             finally
                             {
-                                backColor.Dispose();
+                                solidBack.Dispose();
                             }
 
                             break;
