@@ -400,13 +400,13 @@ namespace Telverel.UI.Forms.Theme
         /// <since>2012-10-10</since>
         private static void SetTheme(XmlElement elem)
         {
-            StyleBase ctrl;
+            StyleBase style;
 
             // 컨트롤 Style
             if (_dicStyles.ContainsKey(elem.Name))
             {
-                ctrl = _dicStyles[elem.Name];
-                ctrl.SetStyle(elem);
+                style = _dicStyles[elem.Name];
+                style.SetStyle(elem);
 
                 return;
             }
