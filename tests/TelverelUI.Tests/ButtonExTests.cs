@@ -10,7 +10,7 @@ using Xunit;
 
 namespace TelverelUI.Tests
 {
-    // U1: the skinned button. ButtonEx.Style is static, so these tests share the "Theme"
+    // The skinned button. ButtonEx.Style is static, so these tests share the "Theme"
     // collection and restore the default theme.
     [Collection("Theme")]
     public class ButtonExTests : IDisposable

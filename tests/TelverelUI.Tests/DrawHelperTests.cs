@@ -5,7 +5,7 @@ using Xunit;
 
 namespace TelverelUI.Tests
 {
-    // U4: drawing helpers.
+    // Drawing helpers.
     public class DrawHelperTests
     {
         [Fact]

@@ -12,7 +12,7 @@ using Xunit;
 
 namespace TelverelUI.Tests
 {
-    // U2: themes. ThemeManager, FormEx.Style and ButtonEx.Style are static, so these tests share
+    // Themes. ThemeManager, FormEx.Style and ButtonEx.Style are static, so these tests share
     // the "Theme" collection and each one restores the default theme.
     [Collection("Theme")]
     public class ThemeManagerTests : IDisposable

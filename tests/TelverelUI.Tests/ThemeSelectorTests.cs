@@ -13,7 +13,7 @@ using Xunit;
 namespace TelverelUI.Tests
 {
     /// <summary>
-    /// U3: the theme picker on a form, over a theme folder holding the shipped Default skin and a
+    /// The theme picker on a form, over a theme folder holding the shipped Default skin and a
     /// "Blue" skin written here.
     /// </summary>
     [Collection("Theme")]
